@@ -1,0 +1,23 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ReaderConfigurator.Classes {
+	/// <summary>
+	/// Panel with customizable border!
+	/// </summary>
+	class PalettePanel : Panel {
+		private Color colorBorder = Color.Transparent;
+
+		public PalettePanel() {
+			// Without UserPaint, OnPaint would not be used for drawing and the border would not
+			// appear.
+			SetStyle(ControlStyles.UserPaint, true);
+		}
+		protected override void OnPaint(PaintEventArgs e) {
+			base.OnPaint(e);
+			// The default Transparent colour draws no visible border until BorderColor is set.
+			e.Graphics.DrawRectangle(new Pen(new SolidBrush(colorBorder), 2), e.ClipRectangle);
+		}
+		public Color BorderColor { get { return colorBorder; } set { colorBorder = value; } }
+	}
+}

@@ -1,0 +1,39 @@
+using ReaderConfigurator.Classes;
+using System;
+
+namespace ReaderConfigurator.MasterCard
+{
+    internal class CipurseMasterCard : IMasterCard
+    {
+        public FormInternals FormInternals { private get; set; }
+        public ParseInternals ParseInternals { private get; set; }
+
+        public bool CheckMasterCardCode(byte[] code)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool CheckMasterCardCriteria()
+        {
+            ElroliaApiWrapper.RFIDWake();
+            ElroliaApiWrapper.CipurseSelectName(null);
+            if (ElroliaApiWrapper.CipurseSelectFile(0xeacf) != 0)
+            {
+                ElroliaApiWrapper.RFIDDisconnect();
+                return false;
+            }
+            else
+                return true;
+        }
+
+        public bool ReadMasterCard(byte[] code, out byte[] mc, out Exception ex)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool WriteMasterCard(byte[] code, byte[] mc, out Exception ex)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
