@@ -443,7 +443,7 @@ namespace ReaderConfigurator
             this.label73 = new System.Windows.Forms.Label();
             this.cbBankReverse = new System.Windows.Forms.CheckBox();
             this.label71 = new System.Windows.Forms.Label();
-            this.nudBankLength = new System.Windows.Forms.NumericUpDown();
+            this.nudBankLength = new ReaderConfigurator.Classes.NumericUpDown();
             this.gbCryptoCards = new System.Windows.Forms.GroupBox();
             this.btnClearEncrypted = new System.Windows.Forms.Button();
             this.btnSaveEncrypted = new System.Windows.Forms.Button();
@@ -452,7 +452,7 @@ namespace ReaderConfigurator
             this.label72 = new System.Windows.Forms.Label();
             this.cbCryptoReverse = new System.Windows.Forms.CheckBox();
             this.label70 = new System.Windows.Forms.Label();
-            this.nudCypherLength = new System.Windows.Forms.NumericUpDown();
+            this.nudCypherLength = new ReaderConfigurator.Classes.NumericUpDown();
             this.tpProgramCards = new System.Windows.Forms.TabPage();
             this.panelWaitNextCard = new System.Windows.Forms.Panel();
             this.label66 = new System.Windows.Forms.Label();

@@ -4,6 +4,7 @@ using System.Text;
 
 using System.Windows.Forms;
 using static ReaderConfigurator.Classes.ElroliaApiWrapper;
+using ElroliaApi = ReaderConfigurator.Classes;
 
 namespace ReaderConfigurator.Classes
 {

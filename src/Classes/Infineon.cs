@@ -240,7 +240,7 @@ namespace ReaderConfigurator.Classes
 
             // Conversion errors here are thrown to the caller, not returned through Ex.
             byte[] key = ByteConverter.StringToByteArrayFastest(ADFKey.Text);
-            ElroliaApiWrapper.ConfigSetKey(crypto_type.CFG_KEY_AES, mf_key_type.MF_KEY_A, (byte)0, (ushort)16, key);
+            ElroliaApiWrapper.ConfigSetKey(crypto_type.CFG_KEY_AES, mf_key_type.MF_KEY_A, (byte)0, (byte)16, key);
         }
 
         public void WriteKey(byte[] master, int offset)
@@ -285,6 +285,18 @@ namespace ReaderConfigurator.Classes
             configProvider.WriteField("EFID", _FileID);
             configProvider.WriteField("Passcode", ADFKey.Text);
             configProvider.SaveConfig();
+        }
+
+        public override bool Scan(ref string key)
+        {
+            // Reads the key-card file with the configured key, as the Mifare standards read a block.
+            byte[] data = new byte[256];
+            if (ElroliaApiWrapper.CipurseSelectName(null) != 0 || ElroliaApiWrapper.CipurseSelectFile(0xECDA) != 0
+                || ElroliaApiWrapper.CipurseAuth(0x01, ByteConverter.StringToByteArrayFastest(ADFKey.Text)) != 0
+                || ElroliaApiWrapper.CipurseReadBinary(0x00, 16, ref data, cps_sm_type.CPS_SM_MAC) != 0)
+                return false;
+            key = BitConverter.ToString(data, 0, 16);
+            return true;
         }
 
         public override bool Read(ref string data, out Exception Ex)

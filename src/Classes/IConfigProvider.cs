@@ -1,0 +1,15 @@
+namespace ReaderConfigurator.Classes
+{
+    /// <summary>
+    /// A settings file made of named sections holding named text fields.
+    /// </summary>
+    interface IConfigProvider
+    {
+        bool Init(string InitData);
+        bool OpenConfig(string ConfigName, bool Create = false);
+        string ReadField(string FieldName);
+        void WriteField(string FieldName, string FieldValue);
+        void SaveConfig();
+        void CloseConfig();
+    }
+}

@@ -1,0 +1,9 @@
+namespace ReaderConfigurator
+{
+    partial class MainForm
+    {
+        private void InitializeComponentPart3()
+        {
+        }
+    }
+}
