@@ -555,6 +555,7 @@ namespace ReaderConfigurator.
                 return;
 
             instance.IsWeigand = Weigand;
+            instance.WorkStarted = true;
             instance.PanelUSB.Visible = !Weigand;
             instance.PanelWiegand.Visible = Weigand;
         }
@@ -578,6 +579,7 @@ namespace ReaderConfigurator.
         {
             #region First tab
             instance.USBPalette.SetAction(ConfigTestColor);
+            instance.WiegandPalette.SetAction(WeigandTestColor);
             instance.colorWait.AttachFunctions(ConfigTestColor, ConfigApplyColorWait, ExportColor, ImportColor);
             instance.colorWait.Name(ResourceProvider.GetString("Progress_ColorTest_Wait"));
             instance.colorWait.CfgName("ColorWait");
@@ -822,7 +824,7 @@ namespace ReaderConfigurator.
 
         void WeigandTestColor(int red, int green, int blue, string message)
         {
-                    
+            ConfigTestColor(red, green, blue, message);
         }
 
         //================================================
@@ -1070,7 +1072,7 @@ namespace ReaderConfigurator.
 
         private void ExportColor(VisualSetting color, string Name)
         {
-            ColorSetting c = (ColorSetting)color;
+            ColorSettingShort c = (ColorSettingShort)color;
             cfg.OpenConfig(Name, true);
             cfg.WriteField("Red", c.Red().ToString());
             cfg.WriteField("Green", c.Green().ToString());
@@ -1492,15 +1494,15 @@ namespace ReaderConfigurator.
             if (!block_tag.SequenceEqual(new byte[8] { 0x43, 0x4F, 0x4E, 0x46, 0x49, 0x47, 0, 0 }))
                 return;
             formatCode.SetEncodingFromMC(block, 17);
+            instance.readWriterWiegand0.SetActiveStandarts(block[16]);
             instance.readWriterWiegand0.SetMifareBlock(block[22]);
             instance.readWriterWiegand0.SetKeyByte(block[23]);
             byte[] buf = new byte[6];
             Array.Copy(block, MASTERCARD_MIFARE_KEY, buf, 0, 6);
-            instance.readWriter.SetMifareKey(buf);
+            instance.readWriterWiegand0.SetMifareKey(buf);
             buf = new byte[16];
             Array.Copy(block, MASTERCARD_AES_KEY, buf, 0, 16);
             instance.readWriterWiegand0.SetAESKey(buf);
-            instance.readWriterWiegand0.SetActiveStandarts(block[16]);
             colorRG.SetColorSetting(block[MASTERCARD_COLOR_RG], block[49], block[50]);
             colorG.SetColorSetting(block[MASTERCARD_COLOR_G], block[52], block[53]);
             colorR.SetColorSetting(block[MASTERCARD_COLOR_R], block[55], block[56]);
@@ -1618,15 +1620,15 @@ namespace ReaderConfigurator.
             if (!block_tag.SequenceEqual(new byte[8] { 0x43, 0x4F, 0x4E, 0x46, 0x49, 0x47, 0, 0 }))
                 return;
             formatCode.SetEncodingFromMC(block, 17);
+            instance.readWriterWiegand0.SetActiveStandarts(block[16]);
             instance.readWriterWiegand0.SetMifareBlock(block[22]);
             instance.readWriterWiegand0.SetKeyByte(block[23]);
             byte[] buf = new byte[6];
             Array.Copy(block, MASTERCARD_MIFARE_KEY, buf, 0, 6);
-            instance.readWriter.SetMifareKey(buf);
+            instance.readWriterWiegand0.SetMifareKey(buf);
             buf = new byte[16];
             Array.Copy(block, MASTERCARD_AES_KEY, buf, 0, 16);
             instance.readWriterWiegand0.SetAESKey(buf);
-            instance.readWriterWiegand0.SetActiveStandarts(block[16]);
 
             colorRG.SetColorSetting(block[MASTERCARD_COLOR_RG_MFP], block[145], block[146]);
             colorG.SetColorSetting(block[MASTERCARD_COLOR_G_MFP], block[148], block[149]);
@@ -1801,7 +1803,7 @@ namespace ReaderConfigurator.
                 Exception exc;
                 if (!ElroliaApiWrapper.MifarePlusWriteMasterCard(FormMasterCardInternalsMFP(out block, pw), block, out exc))
                 {
-                    MessageBox.Show(ResourceProvider.GetString("Error_SomeError") + exc.Message);
+                    MessageBox.Show(ResourceProvider.GetString("Error_SomeError") + exc?.Message);
                 }
                 else
                 {

@@ -132,8 +132,8 @@ namespace ReaderConfigurator
             ref gbProtectedMode0, ref tcStandarts0, ref tpMifare0, tbMifareKey0, ref cbMifareBlock0, ref cbMifareBlockLong0, ref cbMifareSector0, ref cbMifareKey0,
             ref tpMifarePlus0, tbMifarePlusKey0, ref cbMifarePlusBlock0, ref cbMifarePlusBlockLong0, ref cbMifarePlusSector0, ref cbMifarePlusKey0,
             ref tpMifareUL0, ref cbULPage0, ref cbULPageCount0, ref tpInfineon0, tbADF0, ref cbSFID0, ref lbCipurseEFORSFID0,
-            tbCipurseFile, ref tbCipurseKey0, ref btnSaveType0, ref btnActivateType0, ref btnResetType0, tcMain.TabPages[0], null, ref ExportDialog,
-            cbClassicMode1, RenewNormalMode, null, null, null, null, "Profile0");
+            tbEF0, ref tbCipurseKey0, ref btnSaveType0, ref btnActivateType0, ref btnResetType0, tcMain.TabPages[0], null, ref ExportDialog,
+            cbProtectedMode0, RenewNormalMode, null, null, null, null, "Profile0");
          KeyRW Profile2 = new KeyRW(
             ref gbProtectedMode1, ref tcStandarts1, ref tpMifare1, tbMifareKey1, ref cbMifareBlock1, ref cbMifareBlock16_1, ref cbMifareSector1, ref cbMifareKey1,
             ref tpMifarePlus1, tbMifarePlusKey1, ref cbMifarePlusBlock1, ref cbMifarePlusBlock16_1, ref cbMifarePlusSector1, ref cbMifarePlusKey1,
@@ -177,10 +177,12 @@ namespace ReaderConfigurator
             new List<Label>() { lbProfile0, lbProfile1, lbProfile2, lbProfile3 },
             new List<Panel>() { panelTab0, panelTab1, panelTab2, panelTab3 },
             new List<Panel>() { panelWiegandProfile0, panelWiegandProfile1, panelWiegandProfile2, panelWiegandProfile3 });
-         new ErzatsTabControl(
+         ErzatsTabControl usbModes = new ErzatsTabControl(
             new List<Label>() { lbUSBStandartMode, lbUSBSecuremode },
             new List<Panel>() { panelStdMode, panelSecureMode },
             new List<Panel>() { panelUSBClassicMode, panelUSBSecureMode });
+         foreach (Control tab in new Control[] { lbUSBStandartMode, lbUSBSecuremode, panelStdMode, panelSecureMode })
+            tab.MouseClick += (s, a) => Configurator.SwitchSecure(usbModes.SelectedIndex == 1);
          Configurator.InitInstance(
             ref usb,
             ref panelUSB,
@@ -205,9 +207,9 @@ namespace ReaderConfigurator
             ref cmbSoundLengthLF, ref cmbSoundRepeatLF, ref btnSaveSoundLF, ref btnTestSoundLF, ref btnResetSoundLF, ref dgSoundLF,
             // Wiegand
             ref panelWiegand,
-            ref panelWiegandColor, ref btnWiegandColorSave, ref btnWiegandColorReset, ref panelColorWait, ref pbWaitColor, ref lbWaitColor, ref btnWaitEdit,
+            ref panelWiegandColor, ref btnWiegandColorSave, ref btnWiegandColorReset, ref panelColorRG, ref pbRGColor, ref lbRGColor, ref btnRGEdit,
             ref panelColorG, ref pbGColor, ref lbGColor, ref btnGEdit,
-            ref panelColorR, ref pbRColor, ref lbRColor, ref btnREdit, ref panelColorRG, ref pbRGColor, ref lbRGColor, ref btnRGEdit,
+            ref panelColorR, ref pbRColor, ref lbRColor, ref btnREdit, ref panelColorWait, ref pbWaitColor, ref lbWaitColor, ref btnWaitEdit,
             ref paletteWiegand, ref lbWiegandPalette, ref tbWiegandIntensity, ref btnWiegandTest, ref btnWiegandSave,
             new List<PalettePanel>() { palettePanel20, palettePanel21, palettePanel22, palettePanel23, palettePanel24, palettePanel25, palettePanel26,
                palettePanel27, palettePanel28, palettePanel29, palettePanel30, palettePanel31, palettePanel32, palettePanel33, palettePanel34,

@@ -19,7 +19,7 @@ namespace ReaderConfigurator.Classes
         /// <summary>
         /// Имя профиля настроек
         /// </summary>
-        string ConfigName;
+        protected string ConfigName;
         protected IConfigProvider _configProvider = null;
         protected bool _enabled = false;
         /// <summary>

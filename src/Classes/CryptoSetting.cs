@@ -342,6 +342,7 @@ namespace ReaderConfigurator.Classes
                 // valid while it shrinks.
                 for (int i = col.Count - 1; i >= 0; i--)
                 {
+                    RecordToWrite.RemoveAt(col[i].Index);
                     WriteStrs.Items.Remove(col[i]);
                 }
                 // Removing the last row returns the screen to data entry.
@@ -558,7 +559,7 @@ namespace ReaderConfigurator.Classes
                     var line = reader.ReadLine().Split(';', ',');
                     // Decimal mode keeps only digits. Each field split by ';' or ',' becomes its
                     // own line in the box for the current number system.
-                    var expr = ItemType.SelectedIndex == 0 ? "[^a-hA-H0-9]" : "[^0-9]";
+                    var expr = ItemType.SelectedIndex == 0 ? "[^a-fA-F0-9]" : "[^0-9]";
                     TextBox box = ItemType.SelectedIndex == 0 ? (TextBox)newItem : newDecimalItem;
                     foreach (var str in line.Where(t => !string.IsNullOrEmpty(t)))
                     {
@@ -738,6 +739,7 @@ namespace ReaderConfigurator.Classes
         {
             SelectedRecord.Visible = false;
             WriteStrs.Visible = false;
+            WriteStrs.Items.Clear();
             btnImport.Visible = true;
             WaitingCard.Visible = false;
             CardInfo.Visible = false;

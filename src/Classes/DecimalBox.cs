@@ -31,7 +31,7 @@ namespace ReaderConfigurator.Classes
                     mass[i] = System.Text.RegularExpressions.Regex.Replace(mass[i], @"[^0-9]", "");
                 }
 
-                text = String.Join("\r\n", mass);
+                Clipboard.SetText(String.Join("\r\n", mass));
 
                 SelectionLength = Clipboard.GetText().Length;
             }

@@ -585,7 +585,10 @@ namespace ReaderConfigurator.Classes
         {
             PingTimer.Stop();
             if ((key.Length != 10) && (key.Length != 16) && (key.Length != 6))
+            {
+                PingTimer.Start();
                 return false;
+            }
             IntPtr _key = ArrayToMem(key);
             int result = cfg_set_key(Crypto, KeyType, Block, DataLength, _key);
             // Protection mode 7 is written after every key write, whatever cfg_set_key returned.

@@ -25,7 +25,7 @@ namespace ReaderConfigurator.Classes
                 string[] Lines = Clipboard.GetText(TextDataFormat.UnicodeText).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < Lines.Count(); i++)
                 {
-                    Lines[i] = Regex.Replace(Lines[i], @"[^a-hA-H0-9]", "");
+                    Lines[i] = Regex.Replace(Lines[i], @"[^a-fA-F0-9]", "");
                 }
                 Clipboard.SetText(string.Join("\r\n", Lines));
                 // Selects as many characters as will be pasted, so the paste overwrites them

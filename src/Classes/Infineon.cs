@@ -116,7 +116,7 @@ namespace ReaderConfigurator.Classes
 
         private void SaveInner()
         {
-            _configProvider.OpenConfig(ClassName, true);
+            _configProvider.OpenConfig(ClassName + ConfigName, true);
             _configProvider.WriteField("Enabled", Enabled.ToString());
             _configProvider.WriteField("ADF", _ADF);
             _configProvider.WriteField("IsSFID", _isSFID.ToString());
@@ -269,7 +269,14 @@ namespace ReaderConfigurator.Classes
         {
             IConfigProvider configProvider = new XmlConfigProvider();
             configProvider.Init(Path);
-            configProvider.OpenConfig(ClassName + ProfileName, false);
+            if (!configProvider.OpenConfig(ClassName + ProfileName, false))
+                return;
+            _enabled = Convert.ToBoolean(configProvider.ReadField("Enabled"));
+            _ADF = configProvider.ReadField("ADF");
+            _isSFID = Convert.ToBoolean(configProvider.ReadField("IsSFID"));
+            _FileID = configProvider.ReadField("EFID");
+            SetControls();
+            ADFKey.Text = configProvider.ReadField("Passcode");
         }
 
         public override void ExportConfig(string Path, string ProfileName = "")

@@ -357,6 +357,7 @@ namespace ReaderConfigurator.Classes
             }
 
             Exporter.Save();
+            HaveUnsaved = false;
 
             dbConn.CloseConnection();
         }
@@ -366,7 +367,6 @@ namespace ReaderConfigurator.Classes
             SaveDialog.AddExtension = true;
             SaveDialog.Filter = Exporter.SaveMask;
             SaveFl();
-            HaveUnsaved = false;
         }
 
         /// <summary>

@@ -34,12 +34,12 @@ namespace ReaderConfigurator.Classes
 
 		/// <summary>
 		/// The getter gives 0 when disabled or for key A, and 1 for key B. The setter treats only
-		/// the value 2 as key B.
+		/// the value 1 as key B.
 		/// </summary>
 		public byte KeyByte
 		{
 			get => !Enabled ? (byte)0 : ( _IsKeyA ? (byte)0 : (byte)1);
-			set { _IsKeyA = IsKeyA = (value != 2); Keys.SelectedIndex = IsKeyA ? 0 : 1; }
+			set { _IsKeyA = IsKeyA = (value != 1); Keys.SelectedIndex = IsKeyA ? 0 : 1; }
 		}
 		public override string ClassName
         {
@@ -329,9 +329,9 @@ namespace ReaderConfigurator.Classes
 		private void SaveInner()
 		{
 			
-			// The section name is ClassName without spaces, "MifareClassic" or "MifarePlus". The
+			// The section name is ClassName without spaces plus ConfigName, as LoadConfig reads it. The
 			// key text is not saved here. Only Import and Export carry it, as "Passcode".
-			_configProvider.OpenConfig(ClassName.Replace(" ", ""), true);
+			_configProvider.OpenConfig(ClassName.Replace(" ", "") + ConfigName, true);
 			_configProvider.WriteField("Enabled", Enabled.ToString());
 			_configProvider.WriteField("Block", _Block.ToString());
 			_configProvider.WriteField("Sector", _Sector.ToString());

@@ -104,9 +104,9 @@ namespace ReaderConfigurator.Classes
 
 		private void SaveInner()
 		{
-			// Uses the fixed section name "MifareUL" rather than ClassName, which contains a
-			// space.
-			_configProvider.OpenConfig("MifareUL", true);
+			// Uses the fixed section name "MifareUL" plus the profile name rather than ClassName,
+			// which contains a space.
+			_configProvider.OpenConfig("MifareUL" + ConfigName, true);
 			_configProvider.WriteField("Enabled", Enabled.ToString());
 			_configProvider.WriteField("Page", _page.ToString());
 			_configProvider.WriteField("Number", _number.ToString());
@@ -142,7 +142,7 @@ namespace ReaderConfigurator.Classes
 			byte[] save = new byte[4];
 			int p = 0;
 			ushort _page = (ushort)page.SelectedIndex;
-			while (p < data.Length)
+			while (p < data.Length && p < 10)
 			{
 				for (int i = p == 0 ? number.SelectedIndex : 0; i < 4 && p < 10; i++)
 				{

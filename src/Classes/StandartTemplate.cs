@@ -14,7 +14,7 @@ namespace ReaderConfigurator.Classes
             // gives "0123", or "3210" when reversed.
             template.order = new byte[length + 1];
             template.order[length] = (byte)0;
-            template.template = new byte[3] { (byte)'%', (byte)'u', (byte)'0' };
+            template.template = new byte[3] { (byte)'%', (byte)'u', (byte)0 };
             for (int i = 0; i < length; ++i)
             {
                 if (reversed)
