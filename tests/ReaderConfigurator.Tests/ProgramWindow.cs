@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ReaderConfigurator.LocalizationClasses;
+
+namespace ReaderConfigurator.Tests
+{
+    /// <summary>
+    /// Starts the program's window as Program.Main does, pumps its messages, and answers its
+    /// message boxes and dialogs the way the test says (by default Yes or OK).
+    /// </summary>
+    public sealed class ProgramWindow : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        public readonly MainForm Form;
+        /// <summary>The text of every message box shown, in order.</summary>
+        public readonly List<string> Messages = new List<string>();
+        /// <summary>Answers to the next message boxes; Yes (or OK) when empty.</summary>
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        /// <summary>What the next file dialogs get: a path, or null to cancel.</summary>
+        public readonly Queue<string> Files = new Queue<string>();
+        /// <summary>What the next password dialogs get: the texts of their boxes, or null to cancel.</summary>
+        public readonly Queue<string[]> Passwords = new Queue<string[]>();
+        private readonly HashSet<Form> answering = new HashSet<Form>();
+        private readonly System.Windows.Forms.Timer dialogWatcher = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public ProgramWindow()
+        {
+            if (Program.CurrentLoc == null)
+                Program.CurrentLoc = new Localization();
+            dialogWatcher.Tick += (s, e) => AnswerDialogs();
+            dialogWatcher.Start();
+            Form = new MainForm();
+            Form.Show();
+            Pump(1500);
+        }
+
+        public void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public bool WaitFor(Func<bool> condition, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>A field of MainForm (controls, Configurator's instance...).</summary>
+        public T Get<T>(string name) => (T)typeof(MainForm).GetField(name, Any).GetValue(Form);
+
+        public static object Field(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any | BindingFlags.Static);
+                if (f != null)
+                    return f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>A mouse click: Click, then MouseClick, as a real click raises them.</summary>
+        public void Click(Control control)
+        {
+            Invoke(control, "OnClick", EventArgs.Empty);
+            Invoke(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Pump(100);
+        }
+
+        public void Click(string control) => Click(Get<Control>(control));
+
+        public static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(target, args);
+        }
+
+        /// <summary>Visible on screen: the control and all its parents are visible.</summary>
+        public static bool Shown(Control c) => c.Visible;
+
+        private void AnswerDialogs()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                if (answering.Add(open))
+                    try { Answer(open); } finally { answering.Remove(open); }
+        }
+
+        private void Answer(Form open)
+        {
+            {
+                string type = open.GetType().FullName;
+                if (type.EndsWith("MessageBoxForm"))
+                {
+                    Messages.Add((string)Field(open, "msgbox_text"));
+                    DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.Yes;
+                    MessageBoxButtons buttons = (MessageBoxButtons)Field(open, "msgbox_buttons");
+                    if (buttons == MessageBoxButtons.OK)
+                        answer = DialogResult.OK;
+                    open.DialogResult = answer;
+                }
+                else if (type.EndsWith("DialogForm") && Field(open, "owner") is FileDialog dialog)
+                {
+                    string path = Files.Count > 0 ? Files.Dequeue() : null;
+                    if (path == null)
+                    {
+                        Invoke(dialog, "OnClickCancelButton", null, EventArgs.Empty);
+                        return;
+                    }
+                    ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                    Invoke(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                }
+                else if (open is PasswdForm)
+                {
+                    string[] texts = Passwords.Count > 0 ? Passwords.Dequeue() : null;
+                    if (texts == null)
+                    {
+                        open.DialogResult = DialogResult.Cancel;
+                        return;
+                    }
+                    TextBox[] boxes = open.Controls.OfType<TextBox>().ToArray();
+                    for (int i = 0; i < boxes.Length && i < texts.Length; i++)
+                        boxes[i].Text = texts[i];
+                    Button ok = open.Controls.OfType<Button>().First(b => b.Name == "btnOK");
+                    Invoke(ok, "OnClick", EventArgs.Empty);
+                    if (open.DialogResult != DialogResult.OK)
+                        open.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        /// <summary>Closes the window; a question on closing gets No unless the test queued another answer.</summary>
+        public void Dispose()
+        {
+            if (Answers.Count == 0)
+                Answers.Enqueue(DialogResult.No);
+            Form.Close();
+            Pump(200);
+            dialogWatcher.Stop();
+            Form.Dispose();
+            Answers.Clear();
+        }
+    }
+}
