@@ -156,7 +156,9 @@ namespace ReaderConfigurator.Classes
             if (cbOnAnotherStr != null && btnOnAnotherStr != null)
             {
                 cbOnAnotherStr.DataSource = standarts;
-                cbOnAnotherStr.DisplayMember = "ClassName";
+                // Mono reads a DisplayMember through the first item's own type, which fails for the
+                // other standards, so each item's name is given here.
+                cbOnAnotherStr.Format += (o, e) => e.Value = ((CardStandart)e.ListItem).ClassName;
                 cbOnAnotherStr.Tag = txtBoxOnAnotherStr;
 
                 btnOnAnotherStr.Tag = cbOnAnotherStr;
