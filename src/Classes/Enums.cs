@@ -19,7 +19,7 @@ namespace ReaderConfigurator.Classes
     public enum PreviewShape { CIRCLE, RECTANGLE }
 
     // Types of the reader's native library; the values are those of its stand-in in stubs/.
-    public enum cfg_conf_type { CFG_CONF_RAM, CFG_CONF_FLASH }
+    public enum cfg_conf_type { }
     public enum cfg_mode_type { CFG_OUT_LF, CFG_OUT_HF4, CFG_OUT_HF7 }
     public enum crypto_type { CFG_KEY_CRYPTO1, CFG_KEY_AES }
     public enum mf_key_type { MF_KEY_A, MF_KEY_B, KEY_A = MF_KEY_A, KEY_B = MF_KEY_B, AES_KEY_A = MF_KEY_A, AES_KEY_B = MF_KEY_B }
