@@ -21,21 +21,33 @@ namespace ReaderConfigurator.Classes
             {
                 if (Clipboard.ContainsText() == false)
                     return;
-
-                string text = Clipboard.GetText(TextDataFormat.UnicodeText);
-
-                string[] mass = text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-
-                for (int i = 0; i < mass.Count(); i++)
-                {
-                    mass[i] = System.Text.RegularExpressions.Regex.Replace(mass[i], @"[^0-9]", "");
-                }
-
-                Clipboard.SetText(String.Join("\r\n", mass));
-
-                SelectionLength = Clipboard.GetText().Length;
+                FilterClipboard();
             }
             base.WndProc(ref m);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            // Mono pastes Ctrl+V itself and sends no WM_PASTE, so the clipboard is filtered here too.
+            if (e.KeyData == (Keys.Control | Keys.V) && Clipboard.ContainsText())
+                FilterClipboard();
+            base.OnKeyDown(e);
+        }
+
+        private void FilterClipboard()
+        {
+            string text = Clipboard.GetText(TextDataFormat.UnicodeText);
+
+            string[] mass = text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+
+            for (int i = 0; i < mass.Count(); i++)
+            {
+                mass[i] = System.Text.RegularExpressions.Regex.Replace(mass[i], @"[^0-9]", "");
+            }
+
+            Clipboard.SetText(String.Join("\r\n", mass));
+
+            SelectionLength = Clipboard.GetText().Length;
         }
             
 

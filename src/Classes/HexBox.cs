@@ -22,17 +22,28 @@ namespace ReaderConfigurator.Classes
             {
                 if (!Clipboard.ContainsText())
                     return;
-                string[] Lines = Clipboard.GetText(TextDataFormat.UnicodeText).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                for (int i = 0; i < Lines.Count(); i++)
-                {
-                    Lines[i] = Regex.Replace(Lines[i], @"[^a-fA-F0-9]", "");
-                }
-                Clipboard.SetText(string.Join("\r\n", Lines));
-                // Selects as many characters as will be pasted, so the paste overwrites them
-                // instead of inserting.
-                SelectionLength = Clipboard.GetText().Length;
+                FilterClipboard();
             }
             base.WndProc(ref m);
+        }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            // Mono pastes Ctrl+V itself and sends no WM_PASTE, so the clipboard is filtered here too.
+            if (e.KeyData == (Keys.Control | Keys.V) && Clipboard.ContainsText())
+                FilterClipboard();
+            base.OnKeyDown(e);
+        }
+        private void FilterClipboard()
+        {
+            string[] Lines = Clipboard.GetText(TextDataFormat.UnicodeText).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < Lines.Count(); i++)
+            {
+                Lines[i] = Regex.Replace(Lines[i], @"[^a-fA-F0-9]", "");
+            }
+            Clipboard.SetText(string.Join("\r\n", Lines));
+            // Selects as many characters as will be pasted, so the paste overwrites them
+            // instead of inserting.
+            SelectionLength = Clipboard.GetText().Length;
         }
         protected override void OnKeyPress(KeyPressEventArgs e)
         {

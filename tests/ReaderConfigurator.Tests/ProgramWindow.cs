@@ -85,9 +85,24 @@ namespace ReaderConfigurator.Tests
 
         public void Click(string control) => Click(Get<Control>(control));
 
+        /// <summary>Ctrl and a key pressed on a control, as Mono's X11 keyboard hands them on.</summary>
+        public void CtrlKey(Control control, Keys key)
+        {
+            object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", Any | BindingFlags.Static).GetValue(null);
+            byte[] state = (byte[])Field(keyboard, "key_state_table");
+            state[(int)Keys.ControlKey] = 0x80;
+            try { Invoke(control, "WndProc", Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero)); }
+            finally { state[(int)Keys.ControlKey] = 0; }
+            Pump(100);
+        }
+
         public static void Invoke(object target, string method, params object[] args)
         {
-            target.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(target, args);
+            // A base class's private method (e.g. FileDialog's buttons) is only found on that class.
+            MethodInfo found = null;
+            for (Type t = target.GetType(); found == null; t = t.BaseType)
+                found = t.GetMethods(Any).FirstOrDefault(m => m.Name == method && m.GetParameters().Length == args.Length);
+            found.Invoke(target, args);
         }
 
         /// <summary>Visible on screen: the control and all its parents are visible.</summary>
