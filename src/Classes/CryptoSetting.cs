@@ -601,6 +601,8 @@ namespace ReaderConfigurator.Classes
                 // This uses the record's queue index, which must match its ListView row.
                 int temp = RecordToWrite.IndexOf(CurrentItem);
                 MarkElement(temp);
+                // The next unwritten code (or the selected row) becomes current for the next card.
+                SetCurrentItem();
                 CardWritten();
             }
         }

@@ -40,6 +40,9 @@ namespace ReaderConfigurator.Classes
 				page.Items.Add(i.ToString());
 			for (int i = 1; i < 5; i++)
 				number.Items.Add(i.ToString());
+			// Shows the defaults (page 0, count 1) until a saved configuration replaces them; with no
+			// selection Write would index the page buffer with -1.
+			mifareUL.SetControls();
 			page.SelectedIndexChanged += mifareUL.ChangeHandler;
 			number.SelectedIndexChanged += mifareUL.ChangeHandler;
 

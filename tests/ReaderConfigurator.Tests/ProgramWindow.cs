@@ -85,13 +85,17 @@ namespace ReaderConfigurator.Tests
 
         public void Click(string control) => Click(Get<Control>(control));
 
-        /// <summary>Ctrl and a key pressed on a control, as Mono's X11 keyboard hands them on.</summary>
-        public void CtrlKey(Control control, Keys key)
+        /// <summary>A key pressed and let go on a control (with Keys.Control: Ctrl held), as Mono's X11 keyboard hands it on.</summary>
+        public void Key(Control control, Keys keys)
         {
             object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", Any | BindingFlags.Static).GetValue(null);
             byte[] state = (byte[])Field(keyboard, "key_state_table");
-            state[(int)Keys.ControlKey] = 0x80;
-            try { Invoke(control, "WndProc", Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero)); }
+            state[(int)Keys.ControlKey] = (byte)((keys & Keys.Control) != 0 ? 0x80 : 0);
+            try
+            {
+                foreach (int message in new[] { 0x100, 0x101 }) // WM_KEYDOWN, WM_KEYUP
+                    Invoke(control, "WndProc", Message.Create(control.Handle, message, (IntPtr)(keys & Keys.KeyCode), IntPtr.Zero));
+            }
             finally { state[(int)Keys.ControlKey] = 0; }
             Pump(100);
         }
