@@ -457,6 +457,7 @@ namespace ReaderConfigurator.
                     (instance.colorWait.IsEdited ||
                     instance.colorLF.IsEdited ||
                     instance.colorHF.IsEdited ||
+                    instance.colorError.IsEdited ||
                     instance.soundPowerOn.IsEdited ||
                     instance.soundHF.IsEdited ||
                     instance.soundLF.IsEdited));

@@ -1019,6 +1019,8 @@ namespace ReaderConfigurator
             // cbClassicMode
             // 
             resources.ApplyResources(this.cbClassicMode, "cbClassicMode");
+            this.cbClassicMode.Checked = true;
+            this.cbClassicMode.CheckState = System.Windows.Forms.CheckState.Checked;
             this.cbClassicMode.Name = "cbClassicMode";
             this.cbClassicMode.UseVisualStyleBackColor = true;
             // 

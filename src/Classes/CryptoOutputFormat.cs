@@ -25,7 +25,7 @@ namespace ReaderConfigurator.Classes
         Button BtnAccept;
         Button BtnErase;
 
-        int _length;
+        int _length = 1;
         string _format;
         bool _reverse;
         int _format_type;

@@ -23,8 +23,8 @@ namespace ReaderConfigurator.Classes
         Label TypeLabel;
         HexBox FileID;
         HexBox ADFKey;
-        string _ADF;
-        string _FileID;
+        string _ADF = "";
+        string _FileID = "";
         bool _isSFID;
 
         public override string ClassName => "Cipurse";

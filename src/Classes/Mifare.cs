@@ -28,7 +28,7 @@ namespace ReaderConfigurator.Classes
 		private bool IsActive = false;
 		private int block;
 		private int Sector;
-		private bool IsKeyA = false;
+		private bool IsKeyA = true;
 
 		public bool Plus { get => _MifarePlus3S; }
 

@@ -42,6 +42,7 @@ namespace ReaderConfigurator.Classes
 				number.Items.Add(i.ToString());
 			page.SelectedIndexChanged += mifareUL.ChangeHandler;
 			number.SelectedIndexChanged += mifareUL.ChangeHandler;
+			mifareUL.SetControls();
 
 			return mifareUL;
 		}

@@ -194,7 +194,7 @@ namespace ReaderConfigurator.Classes
                     // If the saved key cannot be selected, the first entry is used instead.
                     try
                     {
-                        cmbFormat.SelectedValue = formatKey;
+                        cmbFormat.SelectedValue = _formatKey;
                     }
                     catch
                     {
