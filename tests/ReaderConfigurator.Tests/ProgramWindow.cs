@@ -87,7 +87,10 @@ namespace ReaderConfigurator.Tests
 
         public static void Invoke(object target, string method, params object[] args)
         {
-            target.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(target, args);
+            Type type = target.GetType();
+            while (!type.GetMethods(Any).Any(m => m.Name == method))
+                type = type.BaseType; // private methods of a base class, e.g. FileDialog's buttons
+            type.GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(target, args);
         }
 
         /// <summary>Visible on screen: the control and all its parents are visible.</summary>
