@@ -340,7 +340,7 @@ namespace ReaderConfigurator.
             instance.colorRG = new ColorSettingShort(@"Цвет в режиме RG", gbRG, panelRGPreview, panelRGLabel, buttonEditRG, PreviewShape.RECTANGLE);
             instance.colorG = new ColorSettingShort(@"Цвет в режиме G", gbG, panelGPreview, panelGLabel, buttonEditG, PreviewShape.RECTANGLE);
             instance.colorR = new ColorSettingShort(@"Цвет в режиме R", gbR, panelRPreview, panelRLabel, buttonEditR, PreviewShape.RECTANGLE);
-            instance.colorIdle = new ColorSettingShort(@"Цвет в режиме RG", gbIdle, panelIdlePreview, panelIdleLabel, buttonEditIdle, PreviewShape.RECTANGLE);
+            instance.colorIdle = new ColorSettingShort(@"Цвет в режиме ожидания", gbIdle, panelIdlePreview, panelIdleLabel, buttonEditIdle, PreviewShape.RECTANGLE);
             instance.WiegandPalette = new ColorPalette(PaletteWiegand, PaletteWiegandLabel, buttonPaletteWiegandTest, buttonPaletteWiegandSave, PaletteWiegandIntensity, PaletteWiegandColors);
             instance.colorRG.ConnectPalette(instance.WiegandPalette);
             instance.colorR.ConnectPalette(instance.WiegandPalette);
@@ -1709,8 +1709,10 @@ namespace ReaderConfigurator.
             string pw = form.GetPasswd();
             showWaiter(ResourceProvider.GetString("Progress_WritingMasterCard"));
 
+            // The write restarts the ping timer on its pool thread, where Mono keeps a Forms timer
+            // from ticking; stopping it here lets showConfigurator start it on this thread again.
             Task.Factory.StartNew(delegate { FormMasterCard(pw); })
-                .ContinueWith(delegate (Task t) { showConfigurator(); }, TaskScheduler.FromCurrentSynchronizationContext());
+                .ContinueWith(delegate (Task t) { PingTimer.Stop(); showConfigurator(); }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         void MasterCardWriteHandler(object Sender, MouseEventArgs a)

@@ -104,6 +104,7 @@ namespace ReaderConfigurator.Classes
                 return;
 
             WiegandCode.SetEncodingFromMC(Data, 1);
+            ReadWriter.SetActiveStandarts(Data[0]);
             ReadWriter.SetMifareBlock(Data[6]);
             ReadWriter.SetKeyByte(Data[7]);
             byte[] temp = new byte[6];
@@ -112,7 +113,6 @@ namespace ReaderConfigurator.Classes
             temp = new byte[16];
             Array.Copy(Data, 16, temp, 0, 16);
             ReadWriter.SetAESKey(temp);
-            ReadWriter.SetActiveStandarts(Data[0]);
         }
 
         public bool HasChanges

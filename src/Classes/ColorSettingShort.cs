@@ -158,6 +158,7 @@ namespace ReaderConfigurator.Classes
             full_blue = cl.B;
             this.intensity = intensity;
             Hide();
+            ChangeAction();
         }
 
         /// <summary>

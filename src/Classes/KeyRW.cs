@@ -53,6 +53,7 @@ namespace ReaderConfigurator.Classes
         private byte _SecurityModes;
 
         private readonly IExporter Exporter;
+        private static XmlConfigProvider prov;
 
         /// <summary>
         /// Each standard binds to its own tab page and controls. The optional cbOnAnotherStr,
@@ -119,8 +120,13 @@ namespace ReaderConfigurator.Classes
                 ref InfineonFileID, ref InfineonKey));
             standarts.Add(new NoCard());
 
-            var prov = new XmlConfigProvider();
-            prov.Init(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\keys.xml");
+            // All instances share one keys.xml document, made anew by the USB page's instance (the
+            // first one), so that a save keeps what the other instances saved before it.
+            if (ProfileName == "" || prov == null)
+            {
+                prov = new XmlConfigProvider();
+                prov.Init(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\keys.xml");
+            }
 
             lst = KeyStandartBox;
             KeyStandartBox.SelectedIndexChanged += KeyStandartSelect;
@@ -798,11 +804,12 @@ namespace ReaderConfigurator.Classes
         }
 
         /// <summary>
-        /// Only standarts[1], the Mifare standard, gets the key byte.
+        /// Both Mifare standards, Classic (1) and Plus (2), get the key byte, as GetKeyByte reads it
+        /// from either.
         /// </summary>
         public void SetKeyByte(byte key)
         {
-            for (var i = 1; i < 2; i++)
+            for (var i = 1; i < 3; i++)
             {
                 ((Mifare) (standarts[i])).KeyByte = key;
             }

@@ -73,7 +73,8 @@ namespace ReaderConfigurator.Classes
 					block = _Block = value & 15;
 				}
 				Sectors.SelectedIndex = Sector;
-				Blocks.SelectedIndex = block;
+				// The saved block: a shown standard's SectorChanged has just reset block to 0.
+				(Sector > 31 ? BlocksLong : Blocks).SelectedIndex = _Block;
 			}
 			get => (byte)CountBlock();
         }
@@ -164,6 +165,7 @@ namespace ReaderConfigurator.Classes
 			// The default key is all F: 12 hex digits (6 bytes) for Crypto1, 32 digits (16 bytes)
 			// for AES.
 			int len = is3S ? 32 : 12;
+			val.MaxLength = len;
 			for (byte i = 0; i < len; i++)
 			{
 				val.Text += "F";
