@@ -24,7 +24,7 @@ namespace ReaderConfigurator.Tests
         public readonly Queue<string> Files = new Queue<string>();
         /// <summary>What the next password dialogs get: the texts of their boxes, or null to cancel.</summary>
         public readonly Queue<string[]> Passwords = new Queue<string[]>();
-        private readonly HashSet<Form> answering = new HashSet<Form>();
+        private readonly HashSet<Form> answering = new HashSet<Form>(), answered = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer dialogWatcher = new System.Windows.Forms.Timer { Interval = 50 };
 
         public ProgramWindow()
@@ -115,7 +115,7 @@ namespace ReaderConfigurator.Tests
         private void AnswerDialogs()
         {
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                if (answering.Add(open))
+                if (!answered.Contains(open) && answering.Add(open))
                     try { Answer(open); } finally { answering.Remove(open); }
         }
 
@@ -140,8 +140,18 @@ namespace ReaderConfigurator.Tests
                         Invoke(dialog, "OnClickCancelButton", null, EventArgs.Empty);
                         return;
                     }
+                    // The dialog's own folder (remembered by Mono from an earlier run) must exist.
+                    Invoke(Field(dialog, "mwfFileView"), "ChangeDirectory", null, System.IO.Path.GetDirectoryName(path));
                     ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
-                    Invoke(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                    // Posted, so that a message box the button shows is answered by the next tick;
+                    // a dialog that stays open after it is cancelled.
+                    answered.Add(open);
+                    open.BeginInvoke((Action)(() =>
+                    {
+                        Invoke(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                        if (open.DialogResult == DialogResult.None)
+                            Invoke(dialog, "OnClickCancelButton", null, EventArgs.Empty);
+                    }));
                 }
                 else if (open is PasswdForm)
                 {
@@ -155,9 +165,13 @@ namespace ReaderConfigurator.Tests
                     for (int i = 0; i < boxes.Length && i < texts.Length; i++)
                         boxes[i].Text = texts[i];
                     Button ok = open.Controls.OfType<Button>().First(b => b.Name == "btnOK");
-                    Invoke(ok, "OnClick", EventArgs.Empty);
-                    if (open.DialogResult != DialogResult.OK)
-                        open.DialogResult = DialogResult.Cancel;
+                    answered.Add(open);
+                    open.BeginInvoke((Action)(() =>
+                    {
+                        Invoke(ok, "OnClick", EventArgs.Empty);
+                        if (open.DialogResult != DialogResult.OK)
+                            open.DialogResult = DialogResult.Cancel;
+                    }));
                 }
             }
         }

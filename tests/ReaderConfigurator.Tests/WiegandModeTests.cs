@@ -176,13 +176,8 @@ namespace ReaderConfigurator.Tests
                 WriteMasterCard(w, "pw");
                 Assert.Equal(new[] { ResourceProvider.GetString("Error_NoMasterCardStructure") }, w.Messages);
                 PutCard(w, sim, "cipurse_master", CardType.CIPURSE);
-                // PasswdForm's own message box opens inside the window's dialog watcher: a second one answers it.
-                using (var nested = new Timer { Interval = 50, Enabled = true })
-                {
-                    nested.Tick += (s, e) => ProgramWindow.Invoke(w, "AnswerDialogs");
-                    WriteMasterCard(w, "pw", "pw2");
-                    WriteMasterCard(w, "", "");
-                }
+                WriteMasterCard(w, "pw", "pw2");
+                WriteMasterCard(w, "", "");
                 WriteMasterCard(w, "pw");
                 WriteMasterCard(w, "pw");
                 WriteMasterCard(w, "other");
