@@ -128,13 +128,22 @@ namespace ReaderConfigurator.Classes
         {
             // The profile section is ClassName plus ProfileName, for example "Cipurse" + "A" gives
             // "CipurseA". If that section is missing, the current values are left as they are.
-            if (!_configProvider.OpenConfig(ClassName + ProfileName, false))
-                return;
-            _enabled = Convert.ToBoolean(_configProvider.ReadField("Enabled"));
-            _ADF = _configProvider.ReadField("ADF");
-            _isSFID = Convert.ToBoolean(_configProvider.ReadField("IsSFID"));
-            _FileID = _configProvider.ReadField("EFID");
+            ReadInner(_configProvider, ClassName + ProfileName);
+        }
+
+        /// <summary>
+        /// Reads the section's fields into the page; false, with nothing changed, if it is missing.
+        /// </summary>
+        private bool ReadInner(IConfigProvider provider, string section)
+        {
+            if (!provider.OpenConfig(section, false))
+                return false;
+            _enabled = Convert.ToBoolean(provider.ReadField("Enabled"));
+            _ADF = provider.ReadField("ADF");
+            _isSFID = Convert.ToBoolean(provider.ReadField("IsSFID"));
+            _FileID = provider.ReadField("EFID");
             SetControls();
+            return true;
         }
 
         public override void Render(ref TextBox ctrl)
@@ -269,14 +278,8 @@ namespace ReaderConfigurator.Classes
         {
             IConfigProvider configProvider = new XmlConfigProvider();
             configProvider.Init(Path);
-            if (!configProvider.OpenConfig(ClassName + ProfileName, false))
-                return;
-            _enabled = Convert.ToBoolean(configProvider.ReadField("Enabled"));
-            _ADF = configProvider.ReadField("ADF");
-            _isSFID = Convert.ToBoolean(configProvider.ReadField("IsSFID"));
-            _FileID = configProvider.ReadField("EFID");
-            SetControls();
-            ADFKey.Text = configProvider.ReadField("Passcode");
+            if (ReadInner(configProvider, ClassName + ProfileName))
+                ADFKey.Text = configProvider.ReadField("Passcode");
         }
 
         public override void ExportConfig(string Path, string ProfileName = "")

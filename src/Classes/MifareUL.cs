@@ -136,8 +136,8 @@ namespace ReaderConfigurator.Classes
         /// Writes data into consecutive 4-byte pages from the selected page, starting at byte
         /// offset number.SelectedIndex in the first page and taking at most 10 bytes. For example,
         /// 10 bytes with offset 1 go d0..d2 into slots 1..3 of page P, then d3..d6 into P+1, then
-        /// d7..d9 into P+2. Only the last write gets true as its third argument, which restarts polling. The save buffer is
-        /// reused between pages. Empty data writes no page.
+        /// d7..d9 into P+2. Only the last write gets true as its third argument, which restarts
+        /// polling. The save buffer is reused between pages. Empty data writes no page.
         /// </summary>
         public override void Write(byte[] data, out Exception Ex)
         {

@@ -12,9 +12,7 @@ namespace ReaderConfigurator.Tests
         /// <summary>The window in USB mode, on the given tab of tcMain.</summary>
         private static ProgramWindow Open(int tab)
         {
-            var window = new ProgramWindow();
-            Assert.True(window.WaitFor(() => window.Get<Panel>("panelStarter").Visible));
-            window.Click("btnUSB");
+            var window = ProgramWindow.InMode("btnUSB");
             window.Get<TabControl>("tcMain").SelectedIndex = tab;
             window.Pump(100);
             return window;

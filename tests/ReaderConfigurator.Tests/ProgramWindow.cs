@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ReaderConfigurator.LocalizationClasses;
+using Xunit;
 
 namespace ReaderConfigurator.Tests
 {
@@ -24,7 +25,7 @@ namespace ReaderConfigurator.Tests
         public readonly Queue<string> Files = new Queue<string>();
         /// <summary>What the next password dialogs get: the texts of their boxes, or null to cancel.</summary>
         public readonly Queue<string[]> Passwords = new Queue<string[]>();
-        private readonly HashSet<Form> answering = new HashSet<Form>(), answered = new HashSet<Form>();
+        private readonly HashSet<Form> answered = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer dialogWatcher = new System.Windows.Forms.Timer { Interval = 50 };
 
         public ProgramWindow()
@@ -36,6 +37,16 @@ namespace ReaderConfigurator.Tests
             Form = new MainForm();
             Form.Show();
             Pump(1500);
+        }
+
+        /// <summary>The window past its start screen, in the mode of the button (btnUSB or btnWiegand).</summary>
+        public static ProgramWindow InMode(string button)
+        {
+            var window = new ProgramWindow();
+            Assert.True(window.WaitFor(() => window.Get<Panel>("panelStarter").Visible));
+            window.Click(button);
+            Assert.True(window.Get<Panel>("panelConfigurator").Visible);
+            return window;
         }
 
         public void Pump(int ms)
@@ -109,14 +120,11 @@ namespace ReaderConfigurator.Tests
             found.Invoke(target, args);
         }
 
-        /// <summary>Visible on screen: the control and all its parents are visible.</summary>
-        public static bool Shown(Control c) => c.Visible;
-
         private void AnswerDialogs()
         {
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                if (!answered.Contains(open) && answering.Add(open))
-                    try { Answer(open); } finally { answering.Remove(open); }
+                if (!answered.Contains(open))
+                    Answer(open);
         }
 
         private void Answer(Form open)

@@ -10,14 +10,7 @@ namespace ReaderConfigurator.Tests
     /// <summary>USB mode on the reader options tab: each job from its controls to the reader's files.</summary>
     public class UsbModeTests
     {
-        static ProgramWindow Open(string mode = "btnUSB")
-        {
-            var window = new ProgramWindow();
-            Assert.True(window.WaitFor(() => window.Get<Panel>("panelStarter").Visible));
-            window.Click(mode);
-            Assert.True(window.Get<Panel>("panelConfigurator").Visible);
-            return window;
-        }
+        static ProgramWindow Open(string mode = "btnUSB") => ProgramWindow.InMode(mode);
 
         /// <summary>A user's clicks, one after the other: each control must be shown and enabled.</summary>
         static void Press(ProgramWindow window, params string[] names)

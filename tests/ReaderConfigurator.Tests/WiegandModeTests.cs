@@ -238,13 +238,7 @@ namespace ReaderConfigurator.Tests
                 }
         }
 
-        static ProgramWindow StartWiegand()
-        {
-            var window = new ProgramWindow();
-            Assert.True(window.WaitFor(() => window.Get<Panel>("panelStarter").Visible));
-            window.Click("btnWiegand");
-            return window;
-        }
+        static ProgramWindow StartWiegand() => ProgramWindow.InMode("btnWiegand");
 
         static T F<T>(object owner, string name) => (T)ProgramWindow.Field(owner, name);
 
@@ -375,8 +369,8 @@ namespace ReaderConfigurator.Tests
             }
         }
 
-        static string Hex(byte[] data) => BitConverter.ToString(data).Replace("-", "");
+        static string Hex(byte[] data) => ByteConverter.ByteArrayToHexString(data);
 
-        static byte[] Bytes(string hex) => Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
+        static byte[] Bytes(string hex) => ByteConverter.StringToByteArrayFastest(hex);
     }
 }
