@@ -931,6 +931,8 @@ namespace ReaderConfigurator.
             cfg.CloseConfig();
 
             readWriter.Export(fileDialog.FileName, "");
+            Crypt.Export(fileDialog.FileName, true);
+            Bank.Export(fileDialog.FileName, true);
             MessageBox.Show(String.Format(ResourceProvider.GetString("Export_complete"), fileDialog.FileName));
         }
 
@@ -1020,6 +1022,8 @@ namespace ReaderConfigurator.
             cfg.CloseConfig();
 
             readWriter.Import(fileDialog.FileName, "");
+            Crypt.Import(fileDialog.FileName, true);
+            Bank.Import(fileDialog.FileName, true);
             MessageBox.Show(String.Format(ResourceProvider.GetString("Import_complete"), fileDialog.FileName));
         }
 

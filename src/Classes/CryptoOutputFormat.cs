@@ -131,7 +131,6 @@ namespace ReaderConfigurator.Classes
             {
                 _enabled = Enable.Checked;
                 export.WriteField("Enabled", Enable.Checked.ToString());
-                return;
             }
 
             _format_type = FormatType.SelectedIndex;

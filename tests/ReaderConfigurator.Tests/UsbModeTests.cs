@@ -371,6 +371,39 @@ namespace ReaderConfigurator.Tests
             }
         }
 
+        [Fact]
+        public void SecureFormats_AreExportedAndImportedIntoANewWindow_AndSavedToTheReaderFromThere()
+        {
+            using (var sim = new SimReader())
+            {
+                string file = Path.Combine(sim.Dir, "secure.xml");
+                using (var window = Open())
+                {
+                    Press(window, "lbUSBSecuremode");
+                    SecureFormat(window, "Crypto", 1, 4, true);
+                    Set(window, "cbAcceptBank", true);
+                    SecureFormat(window, "Bank", 0, 7, "0246");
+                    window.Files.Enqueue(file);
+                    Press(window, "btnExport");
+                }
+                using (var window = Open())
+                {
+                    window.Files.Enqueue(file);
+                    Press(window, "btnImport", "lbUSBSecuremode");
+                    Assert.Equal(1, window.Get<ComboBox>("cbCryptoFormat").SelectedIndex);
+                    Assert.Equal(4m, window.Get<Classes.NumericUpDown>("nudCypherLength").Value);
+                    Assert.True(window.Get<CheckBox>("cbCryptoReverse").Checked);
+                    Assert.True(window.Get<CheckBox>("cbAcceptBank").Checked);
+                    Assert.Equal(0, window.Get<ComboBox>("cbBankFormat").SelectedIndex);
+                    Assert.Equal(7m, window.Get<Classes.NumericUpDown>("nudBankLength").Value);
+                    Assert.Equal("0246", window.Get<Control>("hbBankBytes").Text);
+                    Press(window, "btnSaveEncrypted", "btnBankFormatSave");
+                    Assert.Equal("3210|%u", Format(sim, "hf4"));
+                    Assert.Equal("0246|%8X", Format(sim, "hf7"));
+                }
+            }
+        }
+
         [Theory]
         [InlineData("btnUSB", "btnColorError", "palettePanel2", "btnPaletteSave", null, "HaveUnsaved_USB")]
         [InlineData("btnUSB", "btnColorHF", "palettePanel2", "btnPaletteSave", "btnUsbColorSave", "HaveUnsaved_OnReader")]
