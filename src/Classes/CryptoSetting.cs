@@ -389,9 +389,10 @@ namespace ReaderConfigurator.Classes
             newDecimalItem.Clear();
             foreach (string hText in newItem.Lines)
             {
-                // Each line must have an even length, and it must be at most 16 digits, because
-                // the bytes are copied into an 8-byte buffer.
-                byte[] data = ByteConverter.StringToByteArrayFastest(hText);
+                // An odd-length line gets a trailing "0", as in AddClick, because the byte converter
+                // rejects odd lengths. A line must be at most 16 digits, because the bytes are
+                // copied into an 8-byte buffer.
+                byte[] data = ByteConverter.StringToByteArrayFastest(hText.Length % 2 != 0 ? hText + "0" : hText);
                 // Turns high-byte-first hex into the low-byte-first order BitConverter reads. For
                 // example, "00012C" gives {2C,01,00} and then 300.
                 data = data.Reverse().ToArray();

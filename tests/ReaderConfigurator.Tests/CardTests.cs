@@ -27,15 +27,15 @@ namespace ReaderConfigurator.Tests
                 var hex = window.Get<TextBox>("tbProgNewItem");
                 var dec = window.Get<TextBox>("tbDecimalRecord");
                 var numberBase = window.Get<ComboBox>("cbInputBase");
-                hex.Text = "012C\r\n";
+                hex.Text = "012C\r\nABC\r\n";
                 Clipboard.SetText("f-f\r\n1g0");
                 hex.Select(hex.TextLength, 0);
                 window.Key(hex, Keys.Control | Keys.V);
-                Assert.Equal("012C\r\nff\r\n10", hex.Text);
+                Assert.Equal("012C\r\nABC\r\nff\r\n10", hex.Text);
 
                 numberBase.SelectedIndex = 1;
                 Assert.True(dec.Visible && !hex.Visible && window.Get<Control>("nudLength").Visible);
-                Assert.Equal("300\r\n255\r\n16\r\n", dec.Text);
+                Assert.Equal("300\r\n43968\r\n255\r\n16\r\n", dec.Text);
                 window.Get<Classes.NumericUpDown>("nudLength").Value = 3;
                 string file = Path.Combine(sim.Dir, "codes.csv");
                 File.WriteAllText(file, "12a;65536\r\n,x9\r\n");
@@ -44,11 +44,11 @@ namespace ReaderConfigurator.Tests
                 Clipboard.SetText("7 0,0");
                 dec.Select(dec.TextLength, 0);
                 window.Key(dec, Keys.Control | Keys.V);
-                Assert.Equal("300\r\n255\r\n16\r\n12\r\n65536\r\n9\r\n700", dec.Text);
+                Assert.Equal("300\r\n43968\r\n255\r\n16\r\n12\r\n65536\r\n9\r\n700", dec.Text);
 
                 numberBase.SelectedIndex = 0;
                 Assert.True(hex.Visible && !dec.Visible);
-                Assert.Equal("00012C\r\n0000FF\r\n000010\r\n00000C\r\n010000\r\n000009\r\n0002BC\r\n", hex.Text);
+                Assert.Equal("00012C\r\n00ABC0\r\n0000FF\r\n000010\r\n00000C\r\n010000\r\n000009\r\n0002BC\r\n", hex.Text);
                 file = Path.Combine(sim.Dir, "codes.txt");
                 File.WriteAllText(file, "0A-0b;zz\r\n");
                 window.Files.Enqueue(file);
