@@ -79,7 +79,7 @@ namespace ReaderConfigurator.Classes
         public byte[] GetProfileData()
         {
             byte[] out_bytes = new byte[32];
-            if (!ProfileActive.Checked)
+            if (!IsActive)
                 return out_bytes;
 
             WiegandCode.EncodeOnMC(ref out_bytes);
@@ -94,12 +94,15 @@ namespace ReaderConfigurator.Classes
 
         public void SetActive(bool IsActive)
         {
-            ProfileActive.Checked = IsActive;
+            if (ProfileActive != null)
+                ProfileActive.Checked = IsActive;
         }
 
         public void SetProfileData(bool active, byte[] Data)
         {
-            _profile_active = ProfileActive.Checked = active;
+            _profile_active = active;
+            if (ProfileActive != null)
+                ProfileActive.Checked = active;
             if (!active)
                 return;
 
@@ -120,7 +123,7 @@ namespace ReaderConfigurator.Classes
             get
             {
                 return
-                    _profile_active != ProfileActive.Checked ||
+                    _profile_active != IsActive ||
                     ReadWriter.HaveUnsavedCards ||
                     ReadWriter.HaveEditedStandarts ||
                     WiegandCode.IsEdited ||
@@ -151,7 +154,7 @@ namespace ReaderConfigurator.Classes
             xml.Init($@"{Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)}\Weigand{ProfileName}.xml");
 
             if (xml.OpenConfig("Common", true))
-                xml.WriteField("Active", ProfileActive.Checked.ToString());
+                xml.WriteField("Active", IsActive.ToString());
 
             xml.SaveConfig();
             
@@ -170,7 +173,7 @@ namespace ReaderConfigurator.Classes
             xml.Init(Path);
 
             if (xml.OpenConfig($"Common", true))
-                xml.WriteField("Active", ProfileActive.Checked.ToString());
+                xml.WriteField("Active", IsActive.ToString());
 
             xml.SaveConfig();
 
@@ -184,7 +187,7 @@ namespace ReaderConfigurator.Classes
             xml.Init(Path);
 
             if (xml.OpenConfig($"Common{ProfileName}", true))
-                xml.WriteField("Active", ProfileActive.Checked.ToString());
+                xml.WriteField("Active", IsActive.ToString());
 
             xml.SaveConfig();
 

@@ -31,13 +31,13 @@ namespace ReaderConfigurator.Classes {
 				}
 			}
 			// Shrinks every preview to 24 px and steps by 25, then leaves a 100 px gap after the
-			// selected preview. Example: first preview at Y=10, selected index 2 gives 10, 35,
-			// then 160 for index 3. The selected preview itself is not moved.
+			// selected preview. Example: first preview at Y=10, selected index 2 gives 10, 35, 60,
+			// then 185 for index 3.
 			for(int counter = 0; counter < Previews.Count; counter++) {  //Dissolving panels
 				Previews[counter].Height = ColorPanelHeightMin;
 			}
-			int NextPanelY = Previews[0].Location.Y;        //Reorder panels before selected one
-			for(int i = 0; i < SenderIndex; i++) {
+			int NextPanelY = Previews[0].Location.Y;        //Reorder panels up to the selected one
+			for(int i = 0; i <= SenderIndex; i++) {
 				Previews[i].Location = new Point(Previews[i].Location.X, NextPanelY);
 				NextPanelY += ColorPanelHeightMin + 1;
 			}

@@ -127,6 +127,7 @@ namespace ReaderConfigurator.Classes
                     Bitmap bmp = new Bitmap(Preview.Width, Preview.Height);
                     SolidBrush sb = new SolidBrush(Color.FromArgb(red, green, blue));
                     using (Graphics g = Graphics.FromImage(bmp))
+                    using (sb)
                     {
                         g.PixelOffsetMode = PixelOffsetMode.HighQuality;
                         // The diameter follows the preview height and leaves a 1-pixel margin.
@@ -134,7 +135,8 @@ namespace ReaderConfigurator.Classes
                         // Grey tones, white included, get a black outline so they stay visible
                         // against the background.
                         if(red == green && green == blue)
-                            g.DrawEllipse(new Pen(Color.Black, 1f), 1, 1, Preview.Height - 2, Preview.Height - 2);
+                            using (Pen outline = new Pen(Color.Black, 1f))
+                                g.DrawEllipse(outline, 1, 1, Preview.Height - 2, Preview.Height - 2);
                     }
                     Preview.Image = bmp;
                     break;
@@ -172,9 +174,9 @@ namespace ReaderConfigurator.Classes
             this._intensity = this.intensity = Max;
 
             // Avoids dividing by zero for black. With all channels at 0, the base colour stays
-            // black.
+            // black, at intensity 1, saved too, so that a loaded black is no edit.
             if (intensity == 0)
-                intensity = 1;
+                intensity = _intensity = 1;
 
             this._full_red = this.full_red = (byte)((red * 255) / intensity);
             this._full_green = this.full_green = (byte)((green * 255) / intensity);

@@ -213,7 +213,7 @@ namespace ReaderConfigurator.Classes
 
         /// <summary>
         /// Puts the form back to decimal, length 1, not reversed and an empty byte format. Nothing
-        /// is passed to cfgput until Save.
+        /// is passed to cfgput until Save, so the cleared form counts as unsaved.
         /// </summary>
         void Clear(object sender, MouseEventArgs a)
         {
@@ -221,7 +221,7 @@ namespace ReaderConfigurator.Classes
             Reverse.Checked = false;
             ByteFormat.Clear();
             Length.Value = 1;
-            have_unsaved = false;
+            have_unsaved = true;
         }
 
         void EnableChanged(Object sender, EventArgs e)

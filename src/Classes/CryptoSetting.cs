@@ -389,6 +389,12 @@ namespace ReaderConfigurator.Classes
             newDecimalItem.Clear();
             foreach (string hText in newItem.Lines)
             {
+                // Blank lines, such as the one after a final line break, are not converted: they
+                // would become a queued 0.
+                if (string.IsNullOrWhiteSpace(hText))
+                {
+                    continue;
+                }
                 // An odd-length line gets a trailing "0", as in AddClick, because the byte converter
                 // rejects odd lengths. A line must be at most 16 digits, because the bytes are
                 // copied into an 8-byte buffer.

@@ -56,7 +56,9 @@ namespace ReaderConfigurator.Classes
             char c = a.KeyChar;
             if (!new char[]{'0','1','2','3','4','5','6','7','8','9', '\b', '\u0016'}.Contains(c))
             {
-                if (Multiline == false && c == '\u0013')
+                // Other keys are dropped, save control keys (copy, cut...) and, in a multiline box,
+                // Enter.
+                if (!char.IsControl(c) || (Multiline == false && c == '\r'))
                 {
                     a.Handled = true;
                 }

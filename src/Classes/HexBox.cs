@@ -52,7 +52,9 @@ namespace ReaderConfigurator.Classes
                              '9', 'A', 'B', 'C', 'D', 'E', 'F', 'a', 'b',
                              'c', 'd', 'e', 'f', (char)Keys.Back, '\u0016' }.Contains(ch))
             {
-                if (!Multiline && ch == (char)Keys.Pause)
+                // Other keys are dropped, save control keys (copy, cut...) and, in a multiline box,
+                // Enter.
+                if (!char.IsControl(ch) || (!Multiline && ch == (char)Keys.Return))
                 {
                     e.Handled = true;
                 }

@@ -40,6 +40,7 @@ namespace ReaderConfigurator.Classes
         private Button StandardEdit;
 
         private readonly GroupBox ClassicModeSettings;
+        private readonly CheckBox ClassicMode;
         private readonly GroupBox SecureModeSettings;
 
         private Action SetFlagAction = () => {};
@@ -106,6 +107,7 @@ namespace ReaderConfigurator.Classes
             cbSelectCoding = cbOnAnotherStr;
             SaveDialog = SaveFiles;
             ChooseClassicMode = SetClassicMode;
+            this.ClassicMode = ClassicMode;
             this.SecureModeSettings = SecureModeSettings;
             Exporter = new CsvExporter();
 
@@ -223,6 +225,8 @@ namespace ReaderConfigurator.Classes
                 CurrentFont, 
                 Text_Color, 
                 lst.GetTabRect(e.Index));
+            Text_Color.Dispose();
+            CurrentFont.Dispose();
         }
 
         private void SelectStandard(object sender, EventArgs a)
@@ -498,7 +502,7 @@ namespace ReaderConfigurator.Classes
 
         public bool WriteKey(byte[] Info)
         {
-            if (GetCurrentCardType() == null)
+            if (GetCurrentCardType() == typeof(NoCard))
             {
                 MessageBox.Show(ResourceProvider.GetString("Error_NoCard"));
                 return false;
@@ -571,7 +575,7 @@ namespace ReaderConfigurator.Classes
         {
             Ex = null;
 
-            if (GetCurrentCardType() == null)
+            if (GetCurrentCardType() == typeof(NoCard))
             {
                 return false;
             }
@@ -932,7 +936,9 @@ namespace ReaderConfigurator.Classes
                 std.Reset();
             }
 
-            // Goes back to the mode from startup or from the last successful SaveAll.
+            // Goes back to the mode from startup or from the last successful SaveAll. The check box
+            // follows, and its handler sets the tabs and buttons for that mode.
+            ClassicMode.Checked = !_ClassicModeFlag;
             ClassicModeFlag = _ClassicModeFlag;
         }
 

@@ -679,7 +679,8 @@ namespace ReaderConfigurator.Classes
                 {
                     order = new byte[] { _0, _spa, _1, _spa, _2, _spa, _3, 0x00 },
                     order_reverse = new byte[] { _3, _spa, _2, _spa, _1, _spa, _0, 0x00 },
-                    template = new byte[] { _per, _2, _X, _spa, _per, _2, _X, _spa, _per, _2, _X, _spa, _per, _2, _X, 0x00 }
+                    template = new byte[] { _per, _2, _X, _spa, _per, _2, _X, _spa, _per, _2, _X, _spa, _per, _2, _X, 0x00 },
+                    Reversible = true
                 }
             }, {
                 MIFARE_STANDARD_4_FLAG,

@@ -16,7 +16,9 @@ namespace ReaderConfigurator.Classes {
 		protected override void OnPaint(PaintEventArgs e) {
 			base.OnPaint(e);
 			// The default Transparent colour draws no visible border until BorderColor is set.
-			e.Graphics.DrawRectangle(new Pen(new SolidBrush(colorBorder), 2), e.ClipRectangle);
+			// The border goes round the whole panel, whatever part of it is repainted.
+			using (Pen pen = new Pen(colorBorder, 2))
+				e.Graphics.DrawRectangle(pen, ClientRectangle);
 		}
 		public Color BorderColor { get { return colorBorder; } set { colorBorder = value; } }
 	}

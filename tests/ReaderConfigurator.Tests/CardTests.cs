@@ -58,6 +58,16 @@ namespace ReaderConfigurator.Tests
                 window.Click("btnProgClearItems");
                 Assert.Equal("", hex.Text);
                 Assert.Equal("", dec.Text);
+
+                // Typed keys: what is neither a hex digit nor a digit is dropped; a final line break
+                // gives no code.
+                window.Type(hex, "0g1");
+                hex.AppendText("\r\n");
+                numberBase.SelectedIndex = 1;
+                Assert.Equal("1\r\n", dec.Text);
+                dec.Select(dec.TextLength, 0);
+                window.Type(dec, "x2");
+                Assert.Equal("1\r\n2", dec.Text);
             }
         }
 

@@ -111,6 +111,14 @@ namespace ReaderConfigurator.Tests
             Pump(100);
         }
 
+        /// <summary>Characters typed into a control, as X11 hands them on after the keys (WM_CHAR).</summary>
+        public void Type(Control control, string text)
+        {
+            foreach (char c in text)
+                Invoke(control, "WndProc", Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero));
+            Pump(100);
+        }
+
         public static void Invoke(object target, string method, params object[] args)
         {
             // A base class's private method (e.g. FileDialog's buttons) is only found on that class.

@@ -62,6 +62,14 @@ namespace ReaderConfigurator.Tests
             using (var window = Open())
             {
                 Press(window, "btnColorHF", "palettePanel2");
+                // A repaint of part of the picked swatch keeps its border at the swatch's edge.
+                using (var bitmap = new Bitmap(30, 22))
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    ProgramWindow.Invoke(window.Get<Control>("palettePanel2"), "OnPaint", new PaintEventArgs(graphics, new Rectangle(10, 5, 10, 10)));
+                    Assert.Equal(0, bitmap.GetPixel(10, 8).A);
+                    Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(0, 8).ToArgb());
+                }
                 Set(window, "tbPaletteIntensivity", 200);
                 Press(window, "btnPaletteTest");
                 Assert.True(window.Get<Panel>("panelWaiter").Visible);
@@ -171,9 +179,10 @@ namespace ReaderConfigurator.Tests
                 Assert.Equal("0123456|%14X", Format(sim, "hf7"));
                 Assert.Contains("cfg_set_protect(0) -> 0", sim.Calls());
 
-                Set(window, "hbSecuredBytes", "01");
+                Set(window, "hbSecuredBytes", "01", "cbClassicMode", true);
                 Press(window, "btnResetUSBConfig");
                 Assert.Equal("", window.Get<Control>("hbSecuredBytes").Text);
+                Assert.False(window.Get<CheckBox>("cbClassicMode").Checked || window.Get<TabControl>("tcStandarts").Enabled);
                 Assert.Equal("MIFARE_STANDARD_7_DECIMAL", window.Get<ComboBox>("cmbFormatHF7").SelectedValue);
                 Press(window, "lbUSBStandartMode", "btnResetUSBConfig");
                 Assert.Equal("MIFARE_STANDARD_7", window.Get<ComboBox>("cmbFormatHF7").SelectedValue);
