@@ -423,7 +423,10 @@ namespace ReaderConfigurator.Classes
             IntPtr secured = Marshal.AllocHGlobal(1);
 
             if (cfg_get_protect(secured) == STATUS_READER_ERROR)
+            {
+                Marshal.FreeHGlobal(secured);
                 return 0;
+            }
 
             var res = Marshal.ReadByte(secured);
             Marshal.FreeHGlobal(secured);
@@ -591,6 +594,7 @@ namespace ReaderConfigurator.Classes
             }
             IntPtr _key = ArrayToMem(key);
             int result = cfg_set_key(Crypto, KeyType, Block, DataLength, _key);
+            Marshal.FreeHGlobal(_key);
             // Protection mode 7 is written after every key write, whatever cfg_set_key returned.
             cfg_set_protect(7);
             PingTimer.Start();
@@ -769,6 +773,7 @@ namespace ReaderConfigurator.Classes
                 {
                     IntPtr fld = ArrayToMem(SelectADF);
                     cps_select_name((ushort)SelectADF.Length, fld);
+                    Marshal.FreeHGlobal(fld);
 
                     // A Cipurse card counts as master-capable only when the MSFID file can be
                     // selected after the ADF name select. The result of the name select itself is
@@ -842,8 +847,9 @@ namespace ReaderConfigurator.Classes
             PingTimer.Stop();
             card_uid res = new card_uid(0);
             IntPtr _key = ArrayToMem(6, key);
-            
-            return (mf_auth_cls(Block, mf_key_type.MF_KEY_A, _key) == STATUS_OK);
+            int authResult = mf_auth_cls(Block, mf_key_type.MF_KEY_A, _key);
+            Marshal.FreeHGlobal(_key);
+            return authResult == STATUS_OK;
         }
         /// <summary>
         /// "Empty" means key A of all 0xFF opens the block. A failure is retried once after a full
@@ -1225,6 +1231,7 @@ namespace ReaderConfigurator.Classes
                 offset += 48;
             }
             Marshal.FreeHGlobal(_data);
+            Marshal.FreeHGlobal(_read);
             PingTimer.Start();
             return ret;
         }

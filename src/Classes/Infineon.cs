@@ -86,6 +86,9 @@ namespace ReaderConfigurator.Classes
             TypeLabel.Text = isSFID.Checked ? "SFID" : "EF";
             // An SFID is one byte (2 hex characters). An EF ID is two bytes (4 hex characters).
             FileID.MaxLength = isSFID.Checked ? 2 : 4;
+            // MaxLength only limits typing, so a longer ID already in the box is cut to it.
+            if (FileID.Text.Length > FileID.MaxLength)
+                FileID.Text = FileID.Text.Substring(0, FileID.MaxLength);
             // Calling ChangeHandler here lets a checkbox change count as an edit too.
             ChangeHandler(sender, a);
         }

@@ -89,18 +89,21 @@ namespace ReaderConfigurator.Classes
 			if (_MifarePlus3S)
             {
 				if (ElroliaApiWrapper.MifarePlusAESAuth(ElroliaApiWrapper.MifarePlusKeyNumber(CountBlock(), IsKeyA ? mf_key_type.AES_KEY_A : mf_key_type.AES_KEY_B), PassKey))
-					ElroliaApiWrapper.MifareReadBlock((ushort)block, ref data);
+					Suc = ElroliaApiWrapper.MifareReadBlock(CountBlock(), ref data) == 0;
 				else
 					Suc = false;
 			}
 			else
 			{
 				if (ElroliaApiWrapper.MifareClassicAuth(CountBlock(), IsKeyA ? mf_key_type.KEY_A : mf_key_type.KEY_B, PassKey))
-					ElroliaApiWrapper.MifareReadBlock(CountBlock(), ref data);
+					Suc = ElroliaApiWrapper.MifareReadBlock(CountBlock(), ref data) == 0;
 				else
 					Suc = false;
 			}
 
+			// The block read is given back as hex without dashes, as Read gives it.
+			if (Suc)
+				key = BitConverter.ToString(data).Replace("-", "");
 			return Suc;
         }
 
@@ -250,7 +253,8 @@ namespace ReaderConfigurator.Classes
 				comboBox = Blocks;
 			comboBox.Visible = true;
 			comboBox.BringToFront();
-			comboBox.SelectedIndex = 0;
+			// Set here too: a list already at 0 raises no BlockChanged.
+			block = comboBox.SelectedIndex = 0;
 			if (Blocks.SelectedIndex == 0 && Sectors.SelectedIndex == 0)
 				Blocks.SelectedIndex = 1;
 			ToggleAction(IsEdited);
@@ -307,8 +311,9 @@ namespace ReaderConfigurator.Classes
         {
 			if (IsReset)
 			{
-				block = Blocks.SelectedIndex = _Block;
+				// The sector goes first: its SectorChanged puts the block back to 0.
 				Sector = Sectors.SelectedIndex = _Sector;
+				block = (Sector > 31 ? BlocksLong : Blocks).SelectedIndex = _Block;
 				IsKeyA = _IsKeyA;
 				enabled = _enabled;
 				SetControls();
@@ -323,7 +328,7 @@ namespace ReaderConfigurator.Classes
 
 		protected override void SetControls()
         {
-			Blocks.SelectedIndex = block;
+			(Sector > 31 ? BlocksLong : Blocks).SelectedIndex = block;
 			Sectors.SelectedIndex = Sector;
 			Keys.SelectedIndex = IsKeyA ? 0 : 1;
 		}
@@ -354,8 +359,8 @@ namespace ReaderConfigurator.Classes
 		private bool CheckMifareClassicParameters(CardType type)
         {
 			
-			// Accepts sectors 0..3 for Mini, 0..15 for 1K, and any sector for 4K.
-			if ((type == CardType.MIFAREMINI && Sector < 4)
+			// Accepts sectors 0..4 for Mini, 0..15 for 1K, and any sector for 4K.
+			if ((type == CardType.MIFAREMINI && Sector <= 4)
 				| (type == CardType.MIFARE1K && Sector <= 15)
 				| (type == CardType.MIFARE1K && Sector <= 4)
 				| type == CardType.MIFARE4K)
@@ -484,13 +489,15 @@ namespace ReaderConfigurator.Classes
 						Ex = new Exception(ResourceProvider.MainRM.GetString("WrongKeyOrCardProblem"));
 						return;
 					}
-					ElroliaApiWrapper.MifareWriteBlock(CountBlock(), data);
+					if (ElroliaApiWrapper.MifareWriteBlock(CountBlock(), data) != 0)
+						Ex = new Exception(ResourceProvider.GetString("CardNotWorking"));
 				}
 				else
 				{
 					nPassKey = ElroliaApiWrapper.MifarePlusKeyNumber(CountBlock(), IsKeyA ? mf_key_type.AES_KEY_B : mf_key_type.AES_KEY_A);
 					ElroliaApiWrapper.MifarePlusWriteKey(nPassKey, PassKey);
-					ElroliaApiWrapper.MifarePlusWriteKey(CountBlock(), data);
+					if (!ElroliaApiWrapper.MifarePlusWriteKey(CountBlock(), data))
+						Ex = new Exception(ResourceProvider.GetString("CardNotWorking"));
 					ElroliaApiWrapper.MifarePlusInitiateKey(PassKey);
 					ElroliaApiWrapper.RFIDPingHF();
 					ElroliaApiWrapper.RFIDWake();
@@ -511,15 +518,21 @@ namespace ReaderConfigurator.Classes
 						Ex = new Exception(ResourceProvider.GetString("WrongKeyOrCardProblem"));
 						return;
 					}
-					ElroliaApiWrapper.MifareWriteBlock(CountBlock(), data);
+					if (ElroliaApiWrapper.MifareWriteBlock(CountBlock(), data) != 0)
+						Ex = new Exception(ResourceProvider.GetString("CardNotWorking"));
 				}
 				else
 				{
-					ElroliaApiWrapper.MifareWriteBlock(CountBlock(), data);
-					ElroliaApiWrapper.MifareClassicWriteKey(KeyBlock(), PassKey, IsKeyA ? mf_key_type.KEY_A : mf_key_type.KEY_B);
+					if (ElroliaApiWrapper.MifareWriteBlock(CountBlock(), data) != 0)
+						Ex = new Exception(ResourceProvider.GetString("CardNotWorking"));
+					else
+						ElroliaApiWrapper.MifareClassicWriteKey(KeyBlock(), PassKey, IsKeyA ? mf_key_type.KEY_A : mf_key_type.KEY_B);
 				}
 			}
 
+			// A data write the card refused is not logged.
+			if (Ex != null)
+				return;
 			WriteAction(BitConverter.ToString(data), Key.Text);
 		}
 

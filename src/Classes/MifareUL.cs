@@ -153,8 +153,13 @@ namespace ReaderConfigurator.Classes
 					if (p >= data.Length)
 						break;
 				}
-				ElroliaApiWrapper.MifareULPageWrite(_page++, save, p >= data.Length || p >= 10);
+				// A refused page is reported; the pages after it are still written, so that the last
+				// one restarts polling.
+				if (ElroliaApiWrapper.MifareULPageWrite(_page++, save, p >= data.Length || p >= 10) != 0)
+					Ex = new Exception(ResourceProvider.GetString("CardNotWorking"));
 			}
+			if (Ex != null)
+				return;
 			// Ultralight has no key here, so an empty key string is logged.
 			WriteAction(BitConverter.ToString(data), "");
 		}

@@ -14,7 +14,9 @@ namespace ReaderConfigurator.MasterCard
         IMasterCardWriter writer;
         byte[] MC;
 
-        byte[] Info;
+        // The card's plain contents, as the writers encrypt and read them back: the settings in
+        // bytes 0..63, the profile block from 64.
+        byte[] Info = new byte[176];
         byte[] Password;
 
         byte[] Profile0;
@@ -29,8 +31,9 @@ namespace ReaderConfigurator.MasterCard
         const int MASTERCARD_AES_KEY = 32;
         const int MASTERCARD_COLOR_RG = 48;
 
-        public MasterCard()
+        public MasterCard(IMasterCardWriter writer)
         {
+            this.writer = writer;
         }
 
         public bool CheckPassword(string passwd)
@@ -72,7 +75,7 @@ namespace ReaderConfigurator.MasterCard
             if (Profile0 == null)
             {
                 Profile0 = new byte[MASTERCARD_COLOR_RG];
-                Array.Copy(Info, MASTERCARD_COLOR_RG, Profile0, 0, MASTERCARD_COLOR_RG);
+                Array.Copy(Info, MASTERCARD_STANDARTS_POS, Profile0, 0, MASTERCARD_COLOR_RG);
             }
             Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(Profile0)), 0, mc, 12, 2);
 
@@ -83,10 +86,9 @@ namespace ReaderConfigurator.MasterCard
             Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(buffer)), 0, mc, 14, 2);
             Array.Copy(buffer, 0, mc, 16, 96);
 
-            Array.Copy(mc, 0, Info, 112, mc.Length);
-            writer.WriteMasterCard(this.Password, Info, out Exception ex);
-
-            return ex == null;
+            Array.Copy(mc, 0, Info, 64, mc.Length);
+            // A writer may hand back its success message in ex, so its answer is what counts.
+            return writer.WriteMasterCard(this.Password, Info, out Exception ex);
         }
 
         void FormPassword(string passwd)

@@ -161,8 +161,10 @@ namespace ReaderConfigurator.Tests
                 window.Click("btnProgAddRec");
                 var resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
                 string wrongKey = resources.GetString("Error_SomeError") + resources.GetString("WrongKeyOrCardProblem");
-                string[] cards = { "ul", "classic1k\nb.7=B0B1B2B3B4B5FF078069B0B1B2B3B4B5", "mfp_s\nsl=3", "cipurse\nc.key.adf.1=" + new string('F', 32) + "\nc.ef.adf.ECDA=" + new string('0', 32) };
-                string[] messages = { resources.GetString("Error_WrongCardType"), wrongKey, wrongKey, resources.GetString("Error_SomeError") + resources.GetString("WrongKey") };
+                // The last: Ultralight's page 0, which the card does not let be written.
+                string[] cards = { "ul", "classic1k\nb.7=B0B1B2B3B4B5FF078069B0B1B2B3B4B5", "mfp_s\nsl=3", "cipurse\nc.key.adf.1=" + new string('F', 32) + "\nc.ef.adf.ECDA=" + new string('0', 32), "ul" };
+                string[] messages = { resources.GetString("Error_WrongCardType"), wrongKey, wrongKey, resources.GetString("Error_SomeError") + resources.GetString("WrongKey"),
+                    resources.GetString("Error_SomeError") + resources.GetString("CardNotWorking") };
                 for (int n = 0; n < cards.Length; n++)
                 {
                     Present(window, sim, cards[n], "0D0E0F0" + n);
@@ -215,8 +217,9 @@ namespace ReaderConfigurator.Tests
         {
             using (var sim = new SimReader())
             {
-                // Card keys saved earlier, so only the log is left unsaved; Ultralight keeps its defaults.
+                // Card keys saved earlier, so only the log is left unsaved; Ultralight writes page 4.
                 File.WriteAllText(Path.Combine(sim.AppData, "keys.xml"), "<root>" +
+                    "<MifareUL><Enabled>False</Enabled><Page>4</Page><Number>1</Number></MifareUL>" +
                     "<MifareClassic><Enabled>False</Enabled><Block>1</Block><Sector>0</Sector><Key>A</Key></MifareClassic>" +
                     "<MifarePlus><Enabled>False</Enabled><Block>1</Block><Sector>0</Sector><Key>A</Key></MifarePlus>" +
                     "<Cipurse><Enabled>False</Enabled><ADF /><IsSFID>False</IsSFID><EFID /></Cipurse></root>");
@@ -226,7 +229,7 @@ namespace ReaderConfigurator.Tests
                     window.Click("btnProgAddRec");
                     Present(window, sim, "ul", "04000003");
                     window.Click("btnProgCommit");
-                    Assert.Contains("mfu_write_page(0,11223344) -> -1", sim.Calls());
+                    Assert.Contains("mfu_write_page(4,11223344) -> 0", sim.Calls());
                     window.Files.Enqueue(null);
                     window.Click("btnProgDbExport");
                     window.Answers.Enqueue(DialogResult.Yes);

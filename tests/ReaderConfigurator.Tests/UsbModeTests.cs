@@ -223,11 +223,23 @@ namespace ReaderConfigurator.Tests
                 Set(window, "tcStandarts", "tpMifare", "cbKeyMifareSector", 5);
                 Press(window, "btnKeyReset");
                 Assert.Equal(2, window.Get<ComboBox>("cbKeyMifareSector").SelectedIndex);
+                Assert.Equal(1, window.Get<ComboBox>("cbKeyMifareBlock").SelectedIndex);
 
                 Set(window, "tcStandarts", "tpInfineon", "tbCipurseKey", "0F0E0D0C0B0A090807060504030201000000", "tbCipurseFile", "1E");
                 Press(window, "btnKeySave");
                 Assert.Equal(3, Count(sim, "cfg_set_key"));
                 Assert.True(window.Get<Timer>("readerPingTimer").Enabled);
+
+                // A sector from 32 up resets its block in its own list; a sector below it then starts
+                // at block 0.
+                Set(window, "tcStandarts", "tpMifare", "cbKeyMifareSector", 33, "cbKeyMifareBlock16", 10);
+                Press(window, "btnKeySave");
+                Set(window, "cbKeyMifareSector", 5);
+                Press(window, "btnKeyReset");
+                Assert.Equal(10, window.Get<ComboBox>("cbKeyMifareBlock16").SelectedIndex);
+                Set(window, "cbKeyMifareSector", 6);
+                Press(window, "btnKeySave");
+                Assert.Equal("True,0,6,B", Xml(keys, "MifareClassic"));
             }
         }
 
