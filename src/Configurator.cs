@@ -633,13 +633,16 @@ namespace ReaderConfigurator.
         {
             if (!IsActiveSession)
             {
-                Task.Factory.StartNew(delegate { Thread.Sleep(500); }).ContinueWith(delegate (Task task) {
+                // The attach is retried off the UI thread, so the window stays responsive meanwhile.
+                Task.Factory.StartNew(delegate {
+                    Thread.Sleep(500);
+                    while (usb.SpecifiedDevice != null && ElroliaApiWrapper.ElroliaAttach() != 0)
+                    {
+                        Thread.Sleep(1000);
+                    }
+                }).ContinueWith(delegate (Task task) {
                     if (usb.SpecifiedDevice != null)
                     {
-                        while (ElroliaApiWrapper.ElroliaAttach() != 0)
-                        {
-                            Thread.Sleep(1000);
-                        }
                         if (!instance.checkProgMode())
                         {
                             ReadConfig();
@@ -799,7 +802,8 @@ namespace ReaderConfigurator.
                     written = ElroliaApiWrapper.SetHF7Settings(fmt, group);
                     break;
             }
-            HaveUnsavedOnReader = written;
+            // A failed write leaves earlier unsaved changes marked.
+            HaveUnsavedOnReader |= written;
 
         }
         #endregion
@@ -863,7 +867,11 @@ namespace ReaderConfigurator.
                 Crypt.Save();
                 Bank.Save();
                 Exception exc;
-                readWriter.SaveAll(out exc, false);
+                if (!readWriter.SaveAll(out exc, false))
+                {
+                    MessageBox.Show(exc.Message);
+                    return;
+                }
                 MessageBox.Show(@"Настройки защищённого режима сохранены!");
             }
             else

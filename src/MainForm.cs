@@ -316,6 +316,7 @@ namespace ReaderConfigurator
          HideLoader();
          HideNotFound();
          HideConfigurator();
+         HideStarter();
          labelWaiter.Text = message;
          panelWaiter.Visible = true;
       }
@@ -519,21 +520,20 @@ namespace ReaderConfigurator
             }
             instance.SelectCurrentCard();
             Configurator.CardLost();
-            // The LF poll runs on a thread-pool thread so the UI thread is not held up. Its result
-            // arrives after this tick has already restarted the timer.
-            Task.Run(Ping_LF);
+            // The LF poll runs here, before the timer is restarted, so that it never overlaps the
+            // next tick's reader calls nor lands on the labels of a card found since.
+            Ping_LF();
          }
          readerPingTimer.Start();
       }
 
       private async Task Ping_LF()
       {
-         // This method contains no await, so the whole body runs synchronously on the pool thread
-         // it was started on.
+         // This method contains no await, so the whole body runs synchronously in the tick that
+         // calls it.
          if (ElroliaApiServiceClass.RFIDPingLF(out byte[] uid, out string description))
          {
-            // Every control update here goes through Invoke because this code runs off the UI
-            // thread.
+            // Each control update goes through Invoke, which on the UI thread runs it at once.
             lbCardType.Invoke(new Action(() => lbCardType.Text = "Em-Marine LF"));
             lbUID.Invoke(new Action(() => lbUID.Text = BitConverter.ToString(uid).Replace("-", "")));
             tbCardDesc.Invoke(new Action(() => tbCardDesc.Text = description));
@@ -627,7 +627,7 @@ namespace ReaderConfigurator
 
       #region Выбор профиля для ключей и меню
       /// <summary>
-      /// Returns 2 whenever neither of the first two Wiegand profile panels is visible.
+      /// Returns 3 whenever none of the first three Wiegand profile panels is visible.
       /// </summary>
       private int GetCurrentProfile()
       {
@@ -641,7 +641,7 @@ namespace ReaderConfigurator
          }
          else
          {
-            return 2;
+            return panelWiegandProfile2.Visible ? 2 : 3;
          }
       }
       #endregion

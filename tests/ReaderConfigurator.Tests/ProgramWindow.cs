@@ -200,6 +200,9 @@ namespace ReaderConfigurator.Tests
             Form.Close();
             Pump(200);
             dialogWatcher.Stop();
+            // The stand-in USB port is no component of the form, so its watch on the reader would
+            // outlive the window and let this window's Configurator react to the next test's reader.
+            ((System.Windows.Forms.Timer)Field(Get<object>("usb"), "presenceTimer"))?.Stop();
             Form.Dispose();
             Answers.Clear();
         }

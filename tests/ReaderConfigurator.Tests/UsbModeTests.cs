@@ -314,6 +314,8 @@ namespace ReaderConfigurator.Tests
                 Press(window, "btnMainCommit");
                 Assert.Equal(new[] { Text("CardReader_unsaved"), Text("WrongSecurityOptions") }, window.Messages);
                 Assert.Equal(0, Count(sim, "cfg_save_conf"));
+                Press(window, "btnSaveUSBConfig");
+                Assert.Equal(Text("WrongSecurityOptions"), window.Messages.Last());
 
                 Set(window, "tcStandarts", "tpMifare");
                 Press(window, "btnKeyActivate");
