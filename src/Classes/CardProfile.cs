@@ -101,8 +101,7 @@ namespace ReaderConfigurator.Classes
         public void SetProfileData(bool active, byte[] Data)
         {
             _profile_active = active;
-            if (ProfileActive != null)
-                ProfileActive.Checked = active;
+            SetActive(active);
             if (!active)
                 return;
 
