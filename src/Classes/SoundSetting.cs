@@ -237,7 +237,7 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public override void Show() {
             ActionChangeVisibility(dataRow,true);
-            cmbLength.SelectedValue = Convert.ToInt32(_length * LENTH_COEFFICIENT);
+            cmbLength.SelectedValue = Convert.ToInt32(length * LENTH_COEFFICIENT);
             cmbRepeat.SelectedItem = Convert.ToInt32(repeat).ToString();
             MainWindow.Visible = true;
             MainWindow.BringToFront();

@@ -117,7 +117,11 @@ namespace ReaderConfigurator.Tests
                 Press(window, "btnSaveSound");
                 Assert.StartsWith("3C1E03 461402 321401 641E02", Visual(sim));
 
+                // A length edited, left for another sound and reopened is still the one shown.
+                EditSound(window, "HF", 60, 0, 3);
+                EditSound(window, "LF", 70);
                 EditSound(window, "HF", 10);
+                Assert.Equal(0, window.Get<ComboBox>("cmbSoundLengthHF").SelectedIndex);
                 Press(window, "btnResetSoundHF");
                 EditSound(window, "LF", 20);
                 Press(window, "btnResetSound");
