@@ -42,12 +42,10 @@ namespace ReaderConfigurator
 
         private void BlueButton_EnableChanged(object Sender, EventArgs args)
         {
-            Button but = (Button)Sender;
         }
 
         private void btnReset_EnableChanged(object Sender, EventArgs args)
         {
-            Button but = (Button)Sender;
         }
 
         protected override void Dispose(bool disposing)

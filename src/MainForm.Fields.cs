@@ -589,7 +589,7 @@ namespace ReaderConfigurator
         private ReaderConfigurator.Classes.DecimalBox tbDecimalRecord;
         private ReaderConfigurator.Classes.HexBox tbProgNewItem;
         private System.ComponentModel.ComponentResourceManager resourceManager;
-        private Classes.KeyRW instance;
+        private Classes.KeyRW readWriter;
         private ColorConverter DesignConverter;
         private Bitmap USB_Normal, USB_Highlight, USB_Pressed;
         private Bitmap Wiegand_Normal, Wiegand_Highlight, Wiegand_Pressed;

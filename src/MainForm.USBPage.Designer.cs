@@ -216,7 +216,7 @@ namespace ReaderConfigurator
             resources.ApplyResources(this.cbProgMode, "cbProgMode");
             this.cbProgMode.Name = "cbProgMode";
             this.cbProgMode.UseVisualStyleBackColor = true;
-            this.cbProgMode.CheckedChanged += new System.EventHandler(this.programModeMenuStrip_CheckedChanged);
+            this.cbProgMode.CheckedChanged += new System.EventHandler(this.cbProgMode_CheckedChanged);
             // 
             // btnMainCommit
             // 

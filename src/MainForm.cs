@@ -117,7 +117,7 @@ namespace ReaderConfigurator
 
          new SoftwareSwitcher(btnZ2, new List<Control>(), new List<Control>() { tpReaderOptions, tpProgramCards, tpReadKeys } , tcMain);
 
-         instance = new KeyRW(
+         readWriter = new KeyRW(
             ref gbProtectedMode, ref tcStandarts, ref tpMifare, tbKeyMifareKey, ref cbKeyMifareBlock, ref cbKeyMifareBlock16, ref cbKeyMifareSector, ref cbKeyMifareKey,
             ref tpMifarePlus, tbMifarePlusKey, ref cbMifarePlusBlock, ref cbMifarePlusBlock16, ref cbMifarePlusSector, ref cbMifarePlusKey,
             ref tpUltralight, ref cbKeyMifareULPage, ref cbKeyMifareULBlock, ref tpInfineon, tbCipurseADF, ref cbCipurseSFID, ref lbCipurseEForSFID,
@@ -125,28 +125,27 @@ namespace ReaderConfigurator
             cbClassicMode, RenewNormalMode, gbSecureDataFormatUSB, cbProgrammingCardType, tbProgParameters, btnProgEditParams, "");
          // The first instance is the one tied to the card-reading page and the export controls;
          // the profile instances below pass null for those.
-         KeyRW.FirstInstance = instance;
-         // Key profiles are named "Profile0" to "Profile3", one lower than their variable names.
-         // Each one goes with panelWiegandProfile0 to 3 in the Configurator call.
-         KeyRW Profile1 = new KeyRW(
+         KeyRW.FirstInstance = readWriter;
+         // Each key profile goes with panelWiegandProfile0 to 3 in the Configurator call.
+         KeyRW readWriter0 = new KeyRW(
             ref gbProtectedMode0, ref tcStandarts0, ref tpMifare0, tbMifareKey0, ref cbMifareBlock0, ref cbMifareBlockLong0, ref cbMifareSector0, ref cbMifareKey0,
             ref tpMifarePlus0, tbMifarePlusKey0, ref cbMifarePlusBlock0, ref cbMifarePlusBlockLong0, ref cbMifarePlusSector0, ref cbMifarePlusKey0,
             ref tpMifareUL0, ref cbULPage0, ref cbULPageCount0, ref tpInfineon0, tbADF0, ref cbSFID0, ref lbCipurseEFORSFID0,
             tbEF0, ref tbCipurseKey0, ref btnSaveType0, ref btnActivateType0, ref btnResetType0, tcMain.TabPages[0], null, ref ExportDialog,
             cbProtectedMode0, RenewNormalMode, null, null, null, null, "Profile0");
-         KeyRW Profile2 = new KeyRW(
+         KeyRW readWriter1 = new KeyRW(
             ref gbProtectedMode1, ref tcStandarts1, ref tpMifare1, tbMifareKey1, ref cbMifareBlock1, ref cbMifareBlock16_1, ref cbMifareSector1, ref cbMifareKey1,
             ref tpMifarePlus1, tbMifarePlusKey1, ref cbMifarePlusBlock1, ref cbMifarePlusBlock16_1, ref cbMifarePlusSector1, ref cbMifarePlusKey1,
             ref tpUltralight1, ref cbMifareULPage1, ref cbMifareULBlock1, ref tpInfineon1, tbCipurseADF1, ref cbCipurseSFID1, ref lbCipurseEForSFID1,
             tbCipurseFile1, ref tbCipurseKey1, ref btnKeySave1, ref btnKeyActivate1, ref btnKeyReset1, tcMain.TabPages[0], null, ref ExportDialog,
             cbClassicMode1, RenewNormalMode, null, null, null, null, "Profile1");
-         KeyRW Profile3 = new KeyRW(
+         KeyRW readWriter2 = new KeyRW(
             ref gbProtectedMode2, ref tcStandarts2, ref tpMifare2, tbMifareKey2, ref cbMifareBlock2, ref cbMifareBlock16_2, ref cbMifareSector2, ref cbMifareKey2,
             ref tpMifarePlus2, tbMifarePlusKey2, ref cbMifarePlusBlock2, ref cbMifarePlusBlock16_2, ref cbMifarePlusSector2, ref cbMifarePlusKey2,
             ref tpUltralight2, ref cbMifareULPage2, ref cbMifareULBlock2, ref tpCipurse2, tbCipurseADF2, ref cbCipurseEForSFID2, ref lbCipurseEForSFID2,
             tbCipurseFile2, ref tbCipurseKey2, ref btnKeySave2, ref btnKeyActivate2, ref btnKeyReset2, tcMain.TabPages[0], null, ref ExportDialog,
             cbClassicMode2, RenewNormalMode, null, null, null, null, "Profile2");
-         KeyRW Profile4 = new KeyRW(
+         KeyRW readWriter3 = new KeyRW(
             ref gbProtectedMode3, ref tcStandarts3, ref tpMifare3, tbMifareKey3, ref cbMifareBlock3, ref cbMifareBlock16_3, ref cbMifareSector3, ref cbMifareKey3,
             ref tpMifarePlus3, tbMifarePlusKey3, ref cbMifarePlusBlock3, ref cbMifarePlusBlockLong3, ref cbMifarePlusSector3, ref cbMifarePlusKey3,
             ref tpUltralight3, ref cbMifareULPage3, ref cbMifareULBlock3, ref tpInfineon3, tbCipurseADF3, ref cbCipurseSFID3, ref lbCipurseEForSFID3,
@@ -168,9 +167,9 @@ namespace ReaderConfigurator
             "Profile3", null);
          // The bank format writes through WriteBankParams to the HF7 settings, and the encrypted
          // format below writes through WriteCryptoParams to the HF4 settings.
-         CryptoOutputFormat SetBank = new CryptoOutputFormat(nudBankLength, cbBankFormat, cbBankReverse, hbBankBytes, lbBankByteFormat,
+         CryptoOutputFormat bankFormat = new CryptoOutputFormat(nudBankLength, cbBankFormat, cbBankReverse, hbBankBytes, lbBankByteFormat,
             btnBankFormatSave, btnBankFormatCancel, WriteBankParams, "", cbAcceptBank);
-         CryptoOutputFormat SetEncrypt = new CryptoOutputFormat(nudCypherLength, cbCryptoFormat, cbCryptoReverse, hbSecuredBytes, lbCryptoByteFormat,
+         CryptoOutputFormat cryptoFormat = new CryptoOutputFormat(nudCypherLength, cbCryptoFormat, cbCryptoReverse, hbSecuredBytes, lbCryptoByteFormat,
             btnSaveEncrypted, btnClearEncrypted, WriteCryptoParams, "Profile0", null);
 
          new ErzatsTabControl(
@@ -224,15 +223,15 @@ namespace ReaderConfigurator
             ref btnProgCommit, ref btnProgClearItems, ref lbProgNowCoding,
             ref btnDataImport, ref btnProgDbExport, ref lbIsCardWritten,
             ref lbSuccess, ref panelSelectedRecord, ref panelProgrammingWaitForCard, ref panelProgramCardFound, ref panelWriteCard, ref panelWaitNextCard,
-            SetEncrypt, SetBank,
-            panelWiegandProfile0, Profile1,
-            panelWiegandProfile1, btnSaveFormatWeigand1, cbProfile1Active, Profile2, WeigandProfile1,
-            panelWiegandProfile2, btnSaveFormatWeigand2, cbProfile2Active, Profile3, WeigandProfile2,
-            panelWiegandProfile3, btnSaveFormatWeigand3, cbProfile3Active, Profile4, WeigandProfile3,
+            cryptoFormat, bankFormat,
+            panelWiegandProfile0, readWriter0,
+            panelWiegandProfile1, btnSaveFormatWeigand1, cbProfile1Active, readWriter1, WeigandProfile1,
+            panelWiegandProfile2, btnSaveFormatWeigand2, cbProfile2Active, readWriter2, WeigandProfile2,
+            panelWiegandProfile3, btnSaveFormatWeigand3, cbProfile3Active, readWriter3, WeigandProfile3,
             ref btnMainCommit,
             ref readerPingTimer,
             ref btnExport, ref btnImport, ref btnSaveUSBConfig, ref btnResetUSBConfig, ref BtnWriteMasterCard,
-            instance, ShowStarter, ShowConfigurator, ShowNotFound, ShowWaiter, ProgMode, GetCurrentProfile);
+            readWriter, ShowStarter, ShowConfigurator, ShowNotFound, ShowWaiter, ProgMode, GetCurrentProfile);
       }
 
       private void WriteCryptoParams(byte[] block1, byte[] block2)
@@ -430,7 +429,7 @@ namespace ReaderConfigurator
       private void ChoseProtocol_Click(object sender, EventArgs e)
       {
          // Only btnUSB selects USB; any other button wired to this handler selects Wiegand.
-         if ((Button)sender == btnUSB)
+         if (sender == btnUSB)
          {
             ChooseUSB();
          }
@@ -500,14 +499,14 @@ namespace ReaderConfigurator
             }
             // Called in both branches, so the key reader is updated whether a card is present or
             // not.
-            instance.SelectCurrentCard();
-            string text = "";
+            readWriter.SelectCurrentCard();
+            string cardData = "";
             Exception exc;
-            if (instance.ReadData(ref text, out exc))
+            if (readWriter.ReadData(ref cardData, out exc))
             {
                // Card data read with the current keys is appended under the general card info; if
                // the read fails, the info is left unchanged.
-               tbCardDesc.Text += "\n\r" + text;
+               tbCardDesc.Text += "\n\r" + cardData;
             }
 
             Configurator.CardFound();
@@ -518,7 +517,7 @@ namespace ReaderConfigurator
             {
                gbProgMasterCard.Visible = false;
             }
-            instance.SelectCurrentCard();
+            readWriter.SelectCurrentCard();
             Configurator.CardLost();
             // The LF poll runs here, before the timer is restarted, so that it never overlaps the
             // next tick's reader calls nor lands on the labels of a card found since.
@@ -589,7 +588,7 @@ namespace ReaderConfigurator
                Configurator.SaveWeigand();
             }
          }
-         else if (instance.HaveUnsavedCards)
+         else if (readWriter.HaveUnsavedCards)
          {
             if (MessageBox.Show(resourceManager.GetString("HaveUnsaved_Cards"), resourceManager.GetString("Caution"), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
@@ -654,7 +653,7 @@ namespace ReaderConfigurator
       {
       }
 
-      private void programModeMenuStrip_CheckedChanged(object sender, EventArgs e)
+      private void cbProgMode_CheckedChanged(object sender, EventArgs e)
       {
          // While programming mode is checked, card polling stays stopped; unchecking it resumes
          // polling.
