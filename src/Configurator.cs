@@ -12,12 +12,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using UsbLibrary;
-using static System.Windows.Forms.ListView;
-using static System.Windows.Forms.DataGridViewCellStyle;
 using ReaderConfigurator.Classes;
 
-namespace ReaderConfigurator.
-    Classes
+namespace ReaderConfigurator.Classes
 {
     class Configurator
     {
@@ -274,7 +271,7 @@ namespace ReaderConfigurator.
             //Profile3
             Panel panelProfile3, Button BtnSaveProfile3, CheckBox cbProfileActive3, KeyRW ReadWriter3, CodeSetting WiegandCode3,
             
-            ref Button btnFirstFormatKey,
+            ref Button btnCommit,
 
             ref System.Windows.Forms.Timer pingTimer,
 
@@ -316,7 +313,7 @@ namespace ReaderConfigurator.
 
 
             btnMasterKey.MouseClick += instance.MasterCardWriteHandler;
-            btnFirstFormatKey.MouseClick += instance.MCHandler;
+            btnCommit.MouseClick += instance.CommitHandler;
 
             instance.usb.OnSpecifiedDeviceArrived += instance.usb_OnSpecifiedDeviceArrived;
             instance.usb.OnSpecifiedDeviceRemoved += instance.usb_OnSpecifiedDeviceRemoved;
@@ -561,7 +558,7 @@ namespace ReaderConfigurator.
             instance.PanelWiegand.Visible = Weigand;
         }
 
-        public static bool GetMode
+        public static bool IsWiegandMode
         {
             get
             {
@@ -681,8 +678,8 @@ namespace ReaderConfigurator.
         {
             if (usb.Ready())
                 usb.Close();
-            usb.ProductId = 0x5750;
-            usb.VendorId = 0x0483;
+            usb.ProductId = USBDevProductID;
+            usb.VendorId = USBDevVendorID;
             usb.Open(true);
 
             if (!usb.Ready())
@@ -716,10 +713,10 @@ namespace ReaderConfigurator.
             {
                 return false;
             }
-            colorWait.SetColorSetting(originaVisuallSetting[POSITION_COLOR_BLUE_LF], originaVisuallSetting[POSITION_COLOR_RED_WAIT], originaVisuallSetting[POSITION_COLOR_GREEN_WAIT]);
-            colorHF.SetColorSetting(originaVisuallSetting[POSITION_SOUND_ERROR_REPEAT], originaVisuallSetting[POSITION_COLOR_RED_HF], originaVisuallSetting[POSITION_COLOR_GREEN_HF]);
-            colorLF.SetColorSetting(originaVisuallSetting[POSITION_COLOR_BLUE_HF], originaVisuallSetting[POSITION_COLOR_RED_LF], originaVisuallSetting[POSITION_COLOR_GREEN_LF]);
-            colorError.SetColorSetting(originaVisuallSetting[POSITION_COLOR_BLUE_WAIT], originaVisuallSetting[POSITION_COLOR_RED_ERR], originaVisuallSetting[POSITION_COLOR_GREEN_ERR]);
+            colorWait.SetColorSetting(originaVisuallSetting[POSITION_COLOR_RED_WAIT - 1], originaVisuallSetting[POSITION_COLOR_GREEN_WAIT - 1], originaVisuallSetting[POSITION_COLOR_BLUE_WAIT - 1]);
+            colorHF.SetColorSetting(originaVisuallSetting[POSITION_COLOR_RED_HF - 1], originaVisuallSetting[POSITION_COLOR_GREEN_HF - 1], originaVisuallSetting[POSITION_COLOR_BLUE_HF - 1]);
+            colorLF.SetColorSetting(originaVisuallSetting[POSITION_COLOR_RED_LF - 1], originaVisuallSetting[POSITION_COLOR_GREEN_LF - 1], originaVisuallSetting[POSITION_COLOR_BLUE_LF - 1]);
+            colorError.SetColorSetting(originaVisuallSetting[POSITION_COLOR_RED_ERR - 1], originaVisuallSetting[POSITION_COLOR_GREEN_ERR - 1], originaVisuallSetting[POSITION_COLOR_BLUE_ERR - 1]);
             soundPowerOn.SetSoundSetting(originaVisuallSetting[POSITION_SOUND_POWER_ON_VOLUME - 1], originaVisuallSetting[POSITION_SOUND_POWER_ON_LENGTH - 1], originaVisuallSetting[POSITION_SOUND_POWER_ON_REPEAT - 1]);
             soundHF.SetSoundSetting(originaVisuallSetting[POSITION_SOUND_HF_VOLUME - 1], originaVisuallSetting[POSITION_SOUND_HF_LENGTH - 1], originaVisuallSetting[POSITION_SOUND_HF_REPEAT - 1]);
             soundLF.SetSoundSetting(originaVisuallSetting[POSITION_SOUND_LF_VOLUME - 1], originaVisuallSetting[POSITION_SOUND_LF_LENGTH - 1], originaVisuallSetting[POSITION_SOUND_LF_REPEAT - 1]);
@@ -839,7 +836,7 @@ namespace ReaderConfigurator.
             if (!instance.IsWeigand)
                 Export();
             else
-                ExportViegand(true);           
+                ExportWiegand(true);           
         }
 
         private void ClickImport(object sender, EventArgs a)
@@ -847,7 +844,7 @@ namespace ReaderConfigurator.
             if (!instance.IsWeigand)
                 Import();
             else
-                ImportViegand(true);
+                ImportWiegand(true);
         }
 
         private void ClickExportSingle(object sender, EventArgs a)
@@ -944,7 +941,7 @@ namespace ReaderConfigurator.
             MessageBox.Show(String.Format(ResourceProvider.GetString("Export_complete"), fileDialog.FileName));
         }
 
-        private void ExportViegand(bool ExportExtra = true)
+        private void ExportWiegand(bool ExportExtra = true)
         {
 
             SaveFileDialog fileDialog = new SaveFileDialog();
@@ -979,7 +976,7 @@ namespace ReaderConfigurator.
             int profileNum = checkCurrentProfile();
             if (profileNum == 0)
             {
-                ExportViegand(false);
+                ExportWiegand(false);
                 return;
             }
             SaveFileDialog fileDialog = new SaveFileDialog();
@@ -1035,7 +1032,7 @@ namespace ReaderConfigurator.
             MessageBox.Show(String.Format(ResourceProvider.GetString("Import_complete"), fileDialog.FileName));
         }
 
-        private void ImportViegand(bool ImportExtra = true)
+        private void ImportWiegand(bool ImportExtra = true)
         {
             OpenFileDialog fileDialog = new OpenFileDialog();
             fileDialog.Filter = "XML|*.xml";
@@ -1070,7 +1067,7 @@ namespace ReaderConfigurator.
             int profileNum = checkCurrentProfile();
             if (profileNum == 0)
             {
-                ImportViegand(false);
+                ImportWiegand(false);
                 return;
             }
 
@@ -1184,33 +1181,33 @@ namespace ReaderConfigurator.
         #region USB Color Config Application
         private void ConfigApplyColorWait()
         {
-            originaVisuallSetting[POSITION_COLOR_BLUE_LF] = colorWait.Red();
-            originaVisuallSetting[POSITION_COLOR_RED_WAIT] = colorWait.Green();
-            originaVisuallSetting[POSITION_COLOR_GREEN_WAIT] = colorWait.Blue();
+            originaVisuallSetting[POSITION_COLOR_RED_WAIT - 1] = colorWait.Red();
+            originaVisuallSetting[POSITION_COLOR_GREEN_WAIT - 1] = colorWait.Green();
+            originaVisuallSetting[POSITION_COLOR_BLUE_WAIT - 1] = colorWait.Blue();
             WriteVisualConfig(originaVisuallSetting);
         }
 
         private void ConfigApplyColorHF()
         {
-            originaVisuallSetting[POSITION_SOUND_ERROR_REPEAT] = colorHF.Red();
-            originaVisuallSetting[POSITION_COLOR_RED_HF] = colorHF.Green();
-            originaVisuallSetting[POSITION_COLOR_GREEN_HF] = colorHF.Blue();
+            originaVisuallSetting[POSITION_COLOR_RED_HF - 1] = colorHF.Red();
+            originaVisuallSetting[POSITION_COLOR_GREEN_HF - 1] = colorHF.Green();
+            originaVisuallSetting[POSITION_COLOR_BLUE_HF - 1] = colorHF.Blue();
             WriteVisualConfig(originaVisuallSetting);
         }
 
         private void ConfigApplyColorLF()
         {
-            originaVisuallSetting[POSITION_COLOR_BLUE_HF] = colorLF.Red();
-            originaVisuallSetting[POSITION_COLOR_RED_LF] = colorLF.Green();
-            originaVisuallSetting[POSITION_COLOR_GREEN_LF] = colorLF.Blue();
+            originaVisuallSetting[POSITION_COLOR_RED_LF - 1] = colorLF.Red();
+            originaVisuallSetting[POSITION_COLOR_GREEN_LF - 1] = colorLF.Green();
+            originaVisuallSetting[POSITION_COLOR_BLUE_LF - 1] = colorLF.Blue();
             WriteVisualConfig(originaVisuallSetting);
         }
 
         private void ConfigApplyColorError()
         {
-            originaVisuallSetting[POSITION_COLOR_BLUE_WAIT] = colorError.Red();
-            originaVisuallSetting[POSITION_COLOR_RED_ERR] = colorError.Green();
-            originaVisuallSetting[POSITION_COLOR_GREEN_ERR] = colorError.Blue();
+            originaVisuallSetting[POSITION_COLOR_RED_ERR - 1] = colorError.Red();
+            originaVisuallSetting[POSITION_COLOR_GREEN_ERR - 1] = colorError.Green();
+            originaVisuallSetting[POSITION_COLOR_BLUE_ERR - 1] = colorError.Blue();
             WriteVisualConfig(originaVisuallSetting);
         }
         #endregion
@@ -1297,14 +1294,14 @@ namespace ReaderConfigurator.
             {
                 byte type = Convert.ToByte(provider.ReadField("WeigandType"));
                 byte user_code = Convert.ToByte(provider.ReadField("UserCode"));
-                bool hf_sign = Convert.ToBoolean(provider.ReadField("PaddingHF"));
+                bool hf_padding = Convert.ToBoolean(provider.ReadField("PaddingHF"));
                 bool hf_order = Convert.ToBoolean(provider.ReadField("OrderHF"));
                 bool hf_crop = Convert.ToBoolean(provider.ReadField("CroppingHF"));
-                bool lf_sign = Convert.ToBoolean(provider.ReadField("PaddingLF"));
+                bool lf_padding = Convert.ToBoolean(provider.ReadField("PaddingLF"));
                 bool lf_order = Convert.ToBoolean(provider.ReadField("OrderLF"));
                 bool lf_crop = Convert.ToBoolean(provider.ReadField("CroppingLF"));
-                Setting.SetCodeSettings(type, hf_order, hf_sign, hf_crop,
-                    lf_order, lf_sign, lf_crop, user_code);
+                Setting.SetCodeSettings(type, hf_order, hf_padding, hf_crop,
+                    lf_order, lf_padding, lf_crop, user_code);
             }
             else
                 Setting.SetCodeSettings(1, false, false, false, false, false, false, 4);
@@ -1394,16 +1391,16 @@ namespace ReaderConfigurator.
         private byte[] FormMasterCardInternals(out byte[] secret_encoder, string Passwd = "Elrolia")
         {
             byte[] block = new byte[256];
-            byte[] key = new byte[MASTERCARD_AES_KEY];
-            byte[] in_sec_ident = new byte[MASTERCARD_AES_KEY];
+            byte[] key = new byte[32];
+            byte[] in_sec_ident = new byte[32];
             in_sec_ident[0] = 0x45; in_sec_ident[1] = 0x4e; in_sec_ident[2] = 0x54; in_sec_ident[3] = 0x45; in_sec_ident[4] = 0x52; in_sec_ident[5] = 0x43; in_sec_ident[6] = 0x41; in_sec_ident[7] = 0x4D;
 
             secret_encoder = GetMCKey(Passwd);
-            System.Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(secret_encoder)), 0, in_sec_ident, POSITION_COLOR_GREEN_HF, 2);
+            System.Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(secret_encoder)), 0, in_sec_ident, 14, 2);
             System.Array.Copy(secret_encoder, 0, in_sec_ident, 16, 16);
             var aes = Aes.Create();
             System.Array.Copy(ElroliaApiWrapper.RFIDGenerateKeys(ref key), block, 0x19);
-            aes.Key = Enumerable.ToArray(Enumerable.Take(key, 16));
+            aes.Key = key.Take(16).ToArray();
             aes.Mode = CipherMode.ECB;
             aes.Padding = PaddingMode.None;
             using (var encryptor = aes.CreateEncryptor())
@@ -1421,14 +1418,14 @@ namespace ReaderConfigurator.
             byte[] encoded_payload = new byte[64];
             System.Array.Copy(new byte[] { 0x43, 0x4F, 0x4E, 0x46, 0x49, 0x47, 0x0, 0x0 }, encoded_payload, 8);
             encoded_payload[8] = 0x1;
-            byte[] payload = new byte[MASTERCARD_COLOR_RG];
+            byte[] payload = new byte[48];
             formatCode.EncodeOnMC(ref payload);
             payload[6] = instance.readWriterWiegand0.GetMifareBlock();
             payload[0] = instance.readWriterWiegand0.MasterConfigByte;
             payload[7] = instance.readWriterWiegand0.GetKeyByte();
             instance.readWriterWiegand0.GetMifareKey(payload, 10);
             instance.readWriterWiegand0.GetAesKey(payload, 16);
-            int cipher_counter = MASTERCARD_AES_KEY;
+            int color_pos = 32;
             List<ColorSettingShort> colors = new List<ColorSettingShort>();
             colors.Add(instance.colorRG);
             colors.Add(instance.colorG);
@@ -1436,14 +1433,14 @@ namespace ReaderConfigurator.
             colors.Add(instance.colorIdle);
             foreach(ColorSettingShort temp in colors)
             {
-                payload[cipher_counter++] = temp.Red();
-                payload[cipher_counter++] = temp.Green();
-                payload[cipher_counter++] = temp.Blue();
+                payload[color_pos++] = temp.Red();
+                payload[color_pos++] = temp.Green();
+                payload[color_pos++] = temp.Blue();
             }
             UInt16 encoded_payload_chksum = Crc16.ComputeChecksum(payload);
             System.Array.Copy(
                 BitConverter.GetBytes(encoded_payload_chksum)
-                , 0, encoded_payload, POSITION_COLOR_GREEN_HF, 2);
+                , 0, encoded_payload, 14, 2);
             System.Array.Copy(payload, 0, encoded_payload, 16, payload.Length);
 
             var secret_aes = Aes.Create();
@@ -1466,20 +1463,20 @@ namespace ReaderConfigurator.
             System.Array.Copy(new byte[] {
                 0x43, 0x4F, 0x4E, 0x46, 0x49, 0x47, 0x0, 0x0 }, profile_package, 8);
             profile_package[8] = 2;
-            System.Array.Copy(BitConverter.GetBytes(encoded_payload_chksum), 0, profile_package, POSITION_SOUND_ERROR_REPEAT, 2);
-            byte[] payload2 = new byte[96];
+            System.Array.Copy(BitConverter.GetBytes(encoded_payload_chksum), 0, profile_package, 12, 2);
+            byte[] profiles_payload = new byte[96];
             for (int i=0; i < 3; i++)
             {
                 System.Array.Copy(cardProfiles[i].GetProfileData(), 0,
-                    payload2, i * MASTERCARD_AES_KEY, MASTERCARD_AES_KEY);
+                    profiles_payload, i * 32, 32);
             }
-            System.Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(payload2)), 0, profile_package, POSITION_COLOR_GREEN_HF, 2);
-            System.Array.Copy(payload2, 0, profile_package, 16, 96);
-            var s2_aes = Aes.Create();
-            s2_aes.Key = secret_encoder;
-            s2_aes.Mode = CipherMode.ECB;
-            s2_aes.Padding = PaddingMode.None;
-            using (var encryptor = s2_aes.CreateEncryptor())
+            System.Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(profiles_payload)), 0, profile_package, 14, 2);
+            System.Array.Copy(profiles_payload, 0, profile_package, 16, profiles_payload.Length);
+            var profile_aes = Aes.Create();
+            profile_aes.Key = secret_encoder;
+            profile_aes.Mode = CipherMode.ECB;
+            profile_aes.Padding = PaddingMode.None;
+            using (var encryptor = profile_aes.CreateEncryptor())
             {
                 using (var inputStream = new MemoryStream())
                 {
@@ -1496,19 +1493,18 @@ namespace ReaderConfigurator.
 
         private void ParseMasterCardContents(byte[] key, byte[] data)
         {
-            var s2_aes = Aes.Create();
-            s2_aes.Padding = PaddingMode.None;
-            s2_aes.Key = key;
-            s2_aes.Mode = CipherMode.ECB;
-            byte[] block = new byte[176];
-            block = s2_aes.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
+            var aes = Aes.Create();
+            aes.Padding = PaddingMode.None;
+            aes.Key = key;
+            aes.Mode = CipherMode.ECB;
+            byte[] block = aes.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
             byte[] block_tag = new byte[8];
             Array.Copy(block, block_tag, 8);
             if (!block_tag.SequenceEqual(new byte[8] { 0x43, 0x4F, 0x4E, 0x46, 0x49, 0x47, 0, 0 }))
                 return;
-            formatCode.SetEncodingFromMC(block, 17);
-            instance.readWriterWiegand0.SetActiveStandarts(block[16]);
-            instance.readWriterWiegand0.SetMifareBlock(block[22]);
+            formatCode.SetEncodingFromMC(block, MASTERCARD_ENCODING_CONFIG_POS);
+            instance.readWriterWiegand0.SetActiveStandarts(block[MASTERCARD_STANDARTS_POS]);
+            instance.readWriterWiegand0.SetMifareBlock(block[MASTERCARD_MIFARE_OPS]);
             instance.readWriterWiegand0.SetKeyByte(block[23]);
             byte[] buf = new byte[6];
             Array.Copy(block, MASTERCARD_MIFARE_KEY, buf, 0, 6);
@@ -1527,17 +1523,17 @@ namespace ReaderConfigurator.
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    byte[] temp = new byte[MASTERCARD_AES_KEY];
+                    byte[] temp = new byte[32];
                     cardProfiles[i].SetProfileData(false, temp);
                 }
                 return;
             }
 
-            byte[] initVal = new byte[MASTERCARD_AES_KEY];
+            byte[] initVal = new byte[32];
             for (int i = 0; i < 3;i++)
             {
-                byte[] out_buf = new byte[MASTERCARD_AES_KEY];
-                Array.Copy(block, 80 + (i*MASTERCARD_AES_KEY), out_buf, 0, MASTERCARD_AES_KEY);
+                byte[] out_buf = new byte[32];
+                Array.Copy(block, 80 + (i * 32), out_buf, 0, 32);
                 cardProfiles[i].SetProfileData(!initVal.SequenceEqual(out_buf), out_buf);
             }
         }
@@ -1546,16 +1542,16 @@ namespace ReaderConfigurator.
         private byte[] FormMasterCardInternalsMFP(out byte[] secret_encoder, string Passwd = "Elrolia")
         {
             byte[] block = new byte[256];
-            byte[] key = new byte[MASTERCARD_AES_KEY];
-            byte[] in_sec_ident = new byte[MASTERCARD_AES_KEY];
+            byte[] key = new byte[32];
+            byte[] in_sec_ident = new byte[32];
             in_sec_ident[0] = 0x45; in_sec_ident[1] = 0x4e; in_sec_ident[2] = 0x54; in_sec_ident[3] = 0x45; in_sec_ident[4] = 0x52; in_sec_ident[5] = 0x43; in_sec_ident[6] = 0x41; in_sec_ident[7] = 0x4D;
 
             secret_encoder = GetMCKey(Passwd);
-            System.Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(secret_encoder)), 0, in_sec_ident, POSITION_COLOR_GREEN_HF, 2);
+            System.Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(secret_encoder)), 0, in_sec_ident, 14, 2);
             System.Array.Copy(secret_encoder, 0, in_sec_ident, 16, 16);
             var aes = Aes.Create();
             System.Array.Copy(ElroliaApiWrapper.RFIDGenerateKeys(ref key), block, 0x19);
-            aes.Key = Enumerable.ToArray(Enumerable.Take(key, 16));
+            aes.Key = key.Take(16).ToArray();
             aes.Mode = CipherMode.ECB;
             aes.Padding = PaddingMode.None;
             using (var encryptor = aes.CreateEncryptor())
@@ -1570,20 +1566,20 @@ namespace ReaderConfigurator.
                     }
                 }
             }
-            byte[] encoded_payload = new byte[MASTERCARD_COLOR_RG_MFP];
+            byte[] encoded_payload = new byte[144];
 
-            byte[] payload_mifare = new byte[MASTERCARD_AES_KEY];
+            byte[] payload_mifare = new byte[32];
             formatCode.EncodeOnMC(ref payload_mifare);
             payload_mifare[6] = instance.readWriterWiegand0.GetMifareBlock();
             payload_mifare[0] = instance.readWriterWiegand0.MasterConfigByte;
             payload_mifare[7] = instance.readWriterWiegand0.GetKeyByte();
             instance.readWriterWiegand0.GetMifareKey(payload_mifare, 10);
             instance.readWriterWiegand0.GetAesKey(payload_mifare, 16);
-            System.Array.Copy(payload_mifare, encoded_payload, MASTERCARD_AES_KEY);
-            System.Array.Copy(cardProfiles[0].GetProfileData(), 0, encoded_payload, MASTERCARD_AES_KEY, MASTERCARD_AES_KEY);
-            System.Array.Copy(cardProfiles[1].GetProfileData(), 0, encoded_payload, MASTERCARD_AES_KEY * 2, MASTERCARD_AES_KEY);
-            System.Array.Copy(cardProfiles[2].GetProfileData(), 0, encoded_payload, MASTERCARD_AES_KEY * 3, MASTERCARD_AES_KEY);
-            int cipher_counter = MASTERCARD_AES_KEY * 4;
+            System.Array.Copy(payload_mifare, encoded_payload, payload_mifare.Length);
+            System.Array.Copy(cardProfiles[0].GetProfileData(), 0, encoded_payload, 32, 32);
+            System.Array.Copy(cardProfiles[1].GetProfileData(), 0, encoded_payload, 64, 32);
+            System.Array.Copy(cardProfiles[2].GetProfileData(), 0, encoded_payload, 96, 32);
+            int color_pos = 128;
             List<ColorSettingShort> colors = new List<ColorSettingShort>();
             colors.Add(instance.colorRG);
             colors.Add(instance.colorG);
@@ -1591,15 +1587,15 @@ namespace ReaderConfigurator.
             colors.Add(instance.colorIdle);
             foreach (ColorSettingShort temp in colors)
             {
-                encoded_payload[cipher_counter++] = temp.Red();
-                encoded_payload[cipher_counter++] = temp.Green();
-                encoded_payload[cipher_counter++] = temp.Blue();
+                encoded_payload[color_pos++] = temp.Red();
+                encoded_payload[color_pos++] = temp.Green();
+                encoded_payload[color_pos++] = temp.Blue();
             }
             UInt16 encoded_payload_chksum = Crc16.ComputeChecksum(encoded_payload);
             byte[] encoded_payload_out = new byte[160];
             System.Array.Copy(new byte[] { 0x43, 0x4F, 0x4E, 0x46, 0x49, 0x47, 0x0, 0x0 }, encoded_payload_out, 8);
-            System.Array.Copy(BitConverter.GetBytes(encoded_payload_chksum), 0, encoded_payload_out, POSITION_COLOR_GREEN_HF, 2);
-            System.Array.Copy(encoded_payload, 0, encoded_payload_out, 16,  MASTERCARD_COLOR_RG_MFP);
+            System.Array.Copy(BitConverter.GetBytes(encoded_payload_chksum), 0, encoded_payload_out, 14, 2);
+            System.Array.Copy(encoded_payload, 0, encoded_payload_out, 16, encoded_payload.Length);
 
             var secret_aes = Aes.Create();
             secret_aes.Key = secret_encoder;
@@ -1622,19 +1618,18 @@ namespace ReaderConfigurator.
 
         private void ParseMasterCardContentsMFP(byte[] key, byte[] data)
         {
-            var s2_aes = Aes.Create();
-            s2_aes.Padding = PaddingMode.None;
-            s2_aes.Key = key;
-            s2_aes.Mode = CipherMode.ECB;
-            byte[] block = new byte[192];
-            block = s2_aes.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
+            var aes = Aes.Create();
+            aes.Padding = PaddingMode.None;
+            aes.Key = key;
+            aes.Mode = CipherMode.ECB;
+            byte[] block = aes.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
             byte[] block_tag = new byte[8];
             Array.Copy(block, block_tag, 8);
             if (!block_tag.SequenceEqual(new byte[8] { 0x43, 0x4F, 0x4E, 0x46, 0x49, 0x47, 0, 0 }))
                 return;
-            formatCode.SetEncodingFromMC(block, 17);
-            instance.readWriterWiegand0.SetActiveStandarts(block[16]);
-            instance.readWriterWiegand0.SetMifareBlock(block[22]);
+            formatCode.SetEncodingFromMC(block, MASTERCARD_ENCODING_CONFIG_POS);
+            instance.readWriterWiegand0.SetActiveStandarts(block[MASTERCARD_STANDARTS_POS]);
+            instance.readWriterWiegand0.SetMifareBlock(block[MASTERCARD_MIFARE_OPS]);
             instance.readWriterWiegand0.SetKeyByte(block[23]);
             byte[] buf = new byte[6];
             Array.Copy(block, MASTERCARD_MIFARE_KEY, buf, 0, 6);
@@ -1648,11 +1643,11 @@ namespace ReaderConfigurator.
             colorR.SetColorSetting(block[MASTERCARD_COLOR_R_MFP], block[151], block[152]);
             colorIdle.SetColorSetting(block[MASTERCARD_COLOR_IDLE_MFP], block[154], block[155]);
 
-            byte[] initVal = new byte[MASTERCARD_AES_KEY];
+            byte[] initVal = new byte[32];
             for (int i = 0; i < 3; i++)
             {
-                byte[] out_buf = new byte[MASTERCARD_AES_KEY];
-                Array.Copy(block, MASTERCARD_COLOR_RG + (i * MASTERCARD_AES_KEY), out_buf, 0, MASTERCARD_AES_KEY);
+                byte[] out_buf = new byte[32];
+                Array.Copy(block, 48 + (i * 32), out_buf, 0, 32);
                 cardProfiles[i].SetProfileData(!initVal.SequenceEqual(out_buf), out_buf);
             }
         }
@@ -1685,7 +1680,6 @@ namespace ReaderConfigurator.
         {
             unsaved = string.Empty;
             if (!IsActiveSession) return false;
-            unsaved = string.Empty;
             if (instance.WeigandColors.IsEdited)
             {
                 unsaved = unsaved + ResourceProvider.GetString("Option_Wiegand_color");
@@ -1717,7 +1711,7 @@ namespace ReaderConfigurator.
                 }
             }
             PasswdForm form = new PasswdForm(true);    
-            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            if (form.ShowDialog() != DialogResult.OK)
                 return;
             string pw = form.GetPasswd();
             showWaiter(ResourceProvider.GetString("Progress_WritingMasterCard"));
@@ -1736,7 +1730,7 @@ namespace ReaderConfigurator.
             }
         }
 
-        void MCHandler(object Sender, MouseEventArgs a)
+        void CommitHandler(object Sender, MouseEventArgs a)
         {
             if (instance.IsWeigand)
             {
@@ -1831,13 +1825,13 @@ namespace ReaderConfigurator.
 
        
 
-        void ReadMasterCardAfterAuth(string Key)
+        void ReadMasterCardAfterAuth(string passwd)
         {
-            byte[] key = GetMCKey(Key);
+            byte[] key = GetMCKey(passwd);
             byte[] data = new byte[176];
             if (ElroliaApiWrapper.ElroliaCurrentCard == CardType.CIPURSE)
             {
-                ElroliaApiWrapper.CipurseReadBinary(0x40, MASTERCARD_STANDARTS_POS * 11, ref data, cps_sm_type.CPS_SM_MAC);
+                ElroliaApiWrapper.CipurseReadBinary(0x40, 176, ref data, cps_sm_type.CPS_SM_MAC);
                 ParseMasterCardContents(key, data);
             }
             else if (ElroliaApiWrapper.ElroliaCurrentCard == CardType.MIFAREPLUSMASTER)
@@ -1869,7 +1863,7 @@ namespace ReaderConfigurator.
         void ReadMasterCard()
         {
             PasswdForm form = new PasswdForm(false);
-            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+            if (form.ShowDialog() != DialogResult.OK) return;
             byte[] key = GetMCKey(form.GetPasswd());
             ElroliaApiWrapper.CipurseSelectName(null);
             ElroliaApiWrapper.CipurseSelectFile(0xECCF);

@@ -446,7 +446,7 @@ namespace ReaderConfigurator
          // the labels as they were.
          try
          {
-            if (Configurator.GetMode)
+            if (Configurator.IsWiegandMode)
             {
                ChooseWiegand();
             }
