@@ -644,7 +644,7 @@ namespace ReaderConfigurator.Classes
                         {
                             ReadConfig();
                         }
-                        ElroliaApiWrapper.RFIDSetModel(true);
+                        ElroliaApiWrapper.RFIDSetMode(true);
                         showStarter();
                     }
                 }, TaskScheduler.FromCurrentSynchronizationContext());

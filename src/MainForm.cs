@@ -27,7 +27,7 @@ namespace ReaderConfigurator
          // The API is attached and the reader model is set before any control exists. FormClosing
          // and the finalizer undo the model setting with false.
          ElroliaApiWrapper.ElroliaAttach();
-         ElroliaApiWrapper.RFIDSetModel(true);
+         ElroliaApiWrapper.RFIDSetMode(true);
          InitializeComponent();
          DesignConverter = new System.Drawing.ColorConverter();
          Height = 620;
@@ -549,7 +549,7 @@ namespace ReaderConfigurator
       {
          // This runs on the finalizer thread and repeats the reset that FormClosing already did on
          // a normal exit, so the call can happen twice.
-         ElroliaApiWrapper.RFIDSetModel(false);
+         ElroliaApiWrapper.RFIDSetMode(false);
       }
       #endregion
       private void tbHex_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -615,7 +615,7 @@ namespace ReaderConfigurator
          // close leaves the reader in the mode set in the constructor.
          if (!e.Cancel)
          {
-            ElroliaApiWrapper.RFIDSetModel(false);
+            ElroliaApiWrapper.RFIDSetMode(false);
          }
       }
 

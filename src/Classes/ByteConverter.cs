@@ -56,7 +56,7 @@ namespace ReaderConfigurator.Classes
         }
         public static int GetHexVal(char hex)
         {
-            int val = (int)hex;
+            int val = hex;
             // ASCII offsets: digits subtract 48, uppercase subtracts 55 so 'A' (65) gives 10, and
             // lowercase subtracts 87 so 'a' (97) gives 10.
             return val - (val < 58 ? 48 : (val < 97 ? 55 : 87));

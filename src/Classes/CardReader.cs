@@ -23,15 +23,15 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public static CardReader Init(ref Label ReaderLabel, ref Label ReaderLabelMain, ref Label ReaderCardUID, ref TextBox CardParameters, ref TextBox CardInfo, ref Button ReadCardInfo, ref Timer ReaderTimer)
         {
-            CardReader CR = new CardReader();
-            CR.MainLabel = ReaderLabelMain;
-            CR.ReaderLabel = ReaderLabel;
-            CR.ReaderCardParameters = CardParameters;
-            CR.ReaderCardUID = ReaderCardUID;
-            CR.ReaderInfoOnCard = CardInfo;
-            CR.ReadCard = ReadCardInfo;
-            CR.readerPingTimer = ReaderTimer;
-            return CR;
+            CardReader reader = new CardReader();
+            reader.MainLabel = ReaderLabelMain;
+            reader.ReaderLabel = ReaderLabel;
+            reader.ReaderCardParameters = CardParameters;
+            reader.ReaderCardUID = ReaderCardUID;
+            reader.ReaderInfoOnCard = CardInfo;
+            reader.ReadCard = ReadCardInfo;
+            reader.readerPingTimer = ReaderTimer;
+            return reader;
         }
 
         Action<byte[]> SetMCInfo = i => { return; };

@@ -90,16 +90,16 @@ namespace ReaderConfigurator.Classes
             String Res = "";
             
             ElroliaApiWrapper.RFIDWake();
-            Int32 Check = ElroliaApiWrapper.CipurseSelectName(null);
-            if (Check == 0x6A82)
+            Int32 selectStatus = ElroliaApiWrapper.CipurseSelectName(null);
+            if (selectStatus == 0x6A82)
             {
                 Res = rs.GetString("CardInfo_Clear") + " " + rs.GetString("CardInfo_SimpleCipurse");
             }
-            if (Check == 0x6988)
+            if (selectStatus == 0x6988)
             {
                 Res = rs.GetString("CardInfo_Encrypted") + " " + rs.GetString("CardInfo_SimpleCipurse");
             }
-            if (Check == 0)
+            if (selectStatus == 0)
             {
                 if (ElroliaApiWrapper.CipurseSelectFile(0xECDA) == 0)
                 {

@@ -203,87 +203,86 @@ namespace ReaderConfigurator.Classes
         /// field, then 60 ATS bytes read only when sak is 0x20. That is at most 74 bytes, which the
         /// 78- and 100-byte buffers of the callers cover.
         /// </summary>
-        private static void ParseCardUID(ref card_uid str, IntPtr Pointer)
+        private static void ParseCardUID(ref card_uid card, IntPtr Pointer)
         {
-            str.atqa = (UInt16)Marshal.ReadInt16(Pointer);
+            card.atqa = (UInt16)Marshal.ReadInt16(Pointer);
             Pointer += 2;
-            str.sak = Marshal.ReadByte(Pointer);
+            card.sak = Marshal.ReadByte(Pointer);
             Pointer += 1;
             byte uidSize = Marshal.ReadByte(Pointer);
             // The length byte is capped at the size of the managed uid array so Marshal.Copy
             // cannot run past it.
-            if (uidSize > str.uid.Length)
-                uidSize = (byte)str.uid.Length;
-            str.size = uidSize;
+            if (uidSize > card.uid.Length)
+                uidSize = (byte)card.uid.Length;
+            card.size = uidSize;
             Pointer += 1;
-            Marshal.Copy(Pointer, str.uid, 0, str.size);
+            Marshal.Copy(Pointer, card.uid, 0, card.size);
             // The uid field has a fixed width of 10 bytes whatever the real length, so the ATS
             // always starts at offset 14.
             Pointer += 10;
 
-            if (str.sak == 0x20)
+            if (card.sak == 0x20)
             {
-                Marshal.Copy(Pointer, str.ats, 0, 60);
+                Marshal.Copy(Pointer, card.ats, 0, 60);
                 // Must stay ahead of the 0x0C test, because a Cipurse ATS such as AtsCipurse also
                 // starts with 0x0C and only byte 1 tells the two apart. A sak-0x20 ATS matching
-                // none of the three tests leaves str.type as the caller passed it.
-                if ((str.ats[1] == 0x78))
+                // none of the three tests leaves card.type as the caller passed it.
+                if (card.ats[1] == 0x78)
                 {
-                    str.type = CardType.CIPURSE;
+                    card.type = CardType.CIPURSE;
                     return;
                 }
-                if (str.ats[0] == 0x0C)
+                if (card.ats[0] == 0x0C)
                 {
-                    switch (str.ats[11])
+                    switch (card.ats[11])
                     {
                         case 0xC1:
-                            str.type = CardType.MIFAREPLUSSE;
+                            card.type = CardType.MIFAREPLUSSE;
                             break;
                         case 0xC7:
-                            str.type = CardType.MIFAREPLUSS;
+                            card.type = CardType.MIFAREPLUSS;
                             break;
                         case 0xD6:
-                            str.type = CardType.MIFAREPLUSX;
+                            card.type = CardType.MIFAREPLUSX;
                             break;
                         default:
-                            str.type = CardType.NA;
+                            card.type = CardType.NA;
                             break;
                     }
                     return;
                 }
-                if (str.ats[0] == 0x0E)
+                if (card.ats[0] == 0x0E)
                 {
-                    byte[] cp = new byte[14];
-                    // Only the first 14 bytes are compared, the length of McAts.
-                    Array.Copy(str.ats, cp, 14);
-                    if (cp.SequenceEqual(McAts))
+                    byte[] atsPrefix = new byte[McAts.Length];
+                    Array.Copy(card.ats, atsPrefix, McAts.Length);
+                    if (atsPrefix.SequenceEqual(McAts))
                     {
                         // The 14-byte copy replaces the 60-byte ATS. MifarePlusCheckIfMaster needs
                         // equal lengths for SequenceEqual, so without this copy it would never
                         // match this card.
-                        str.ats = cp;
-                        str.type = CardType.MIFAREPLUSMASTER;
+                        card.ats = atsPrefix;
+                        card.type = CardType.MIFAREPLUSMASTER;
                         return;
                     }
-                    str.type = CardType.NA;
+                    card.type = CardType.NA;
                     return;
                 }
             }
             else
             {
-                switch (str.sak)
+                switch (card.sak)
                 {
                     case 0x00:
-                        str.type = CardType.MIFAREUL;
+                        card.type = CardType.MIFAREUL;
                         break;
                     case 0x08:
-                        str.type = CardType.MIFARE1K;
+                        card.type = CardType.MIFARE1K;
                         break;
                     case 0x18:
-                        str.type = CardType.MIFARE4K;
+                        card.type = CardType.MIFARE4K;
                         break;
                     default:
-                        str.type = CardType.NA;
+                        card.type = CardType.NA;
                         break;
                 }
             }
@@ -300,7 +299,7 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         private static IntPtr ArrayToMem(int size, byte[] array)
         {
-            IntPtr ptr = (Marshal.AllocHGlobal(size));
+            IntPtr ptr = Marshal.AllocHGlobal(size);
             Marshal.Copy(array, 0, ptr, size);
             return ptr;
         }
@@ -367,8 +366,8 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public static byte[] RFIDGenerateKeys(ref byte[] sharedKey)
         {
-            IntPtr public_key = (Marshal.AllocHGlobal(25));
-            IntPtr shared_key = (Marshal.AllocHGlobal(24));
+            IntPtr public_key = Marshal.AllocHGlobal(25);
+            IntPtr shared_key = Marshal.AllocHGlobal(24);
             rfcom_gen_shared(shared_key, public_key);
             byte[] pub_key = new byte[25];
             Marshal.Copy(public_key, pub_key, 0, 25);
@@ -534,16 +533,14 @@ namespace ReaderConfigurator.Classes
         }
 
         /// <summary>
-        /// setts carries the format bytes and format carries the groups bytes, as the Set*Settings
-        /// wrappers pass them. The format buffer goes second to cfg_set_format, as in
-        /// GetOutputSettings. There are up to 5 attempts with a 50 ms pause after each failure, so
+        /// The format buffer goes second to cfg_set_format, as in GetOutputSettings. There are up to 5 attempts with a 50 ms pause after each failure, so
         /// about 250 ms of waiting can pass before the failed indication plays.
         /// </summary>
-        public static bool SetOutputSettings(byte[] setts, byte[] format, cfg_mode_type cfg)
+        public static bool SetOutputSettings(byte[] format, byte[] groups, cfg_mode_type cfg)
         {
             PingTimer.Stop();
-            IntPtr outFormat = ArrayToMem(setts);
-            IntPtr outGroup = ArrayToMem(format);
+            IntPtr outFormat = ArrayToMem(format);
+            IntPtr outGroup = ArrayToMem(groups);
             int success = STATUS_READER_ERROR;
             int tries = 5;
             while ((success != STATUS_OK) && (tries > 0))
@@ -674,7 +671,7 @@ namespace ReaderConfigurator.Classes
         #endregion
 
         #region RFID
-        public static int RFIDSetModel(bool ReaderMode)//true - extctl
+        public static int RFIDSetMode(bool ReaderMode)//true - extctl
         {
             return rfcom_set_mode(ReaderMode);
         }
@@ -737,7 +734,7 @@ namespace ReaderConfigurator.Classes
         public static int RFIDWake()
         {
             IntPtr carduid = Marshal.AllocHGlobal(100);
-            IntPtr uid = ArrayToMem((int)current.size, current.uid);
+            IntPtr uid = ArrayToMem(current.size, current.uid);
             int result = rfcom_select(current.size, uid, carduid);
             Marshal.FreeHGlobal(carduid);
             Marshal.FreeHGlobal(uid);
@@ -771,9 +768,9 @@ namespace ReaderConfigurator.Classes
                 }
                 if (current.type == CardType.CIPURSE)
                 {
-                    IntPtr fld = ArrayToMem(SelectADF);
-                    cps_select_name((ushort)SelectADF.Length, fld);
-                    Marshal.FreeHGlobal(fld);
+                    IntPtr adfName = ArrayToMem(SelectADF);
+                    cps_select_name((ushort)SelectADF.Length, adfName);
+                    Marshal.FreeHGlobal(adfName);
 
                     // A Cipurse card counts as master-capable only when the MSFID file can be
                     // selected after the ADF name select. The result of the name select itself is
@@ -845,7 +842,6 @@ namespace ReaderConfigurator.Classes
         {
             byte[] key = { 0xff, 0xff, 0xff, 0xff, 0xff, 0xff };
             PingTimer.Stop();
-            card_uid res = new card_uid(0);
             IntPtr _key = ArrayToMem(6, key);
             int authResult = mf_auth_cls(Block, mf_key_type.MF_KEY_A, _key);
             Marshal.FreeHGlobal(_key);
@@ -876,14 +872,14 @@ namespace ReaderConfigurator.Classes
         /// bytes 10–15. The other key's slot stays 0xFF; for example, writing key B leaves bytes
         /// 0–5 as FF. The write result is dropped.
         /// </summary>
-        public static void MifareClassicWriteKey(UInt16 Block, byte[] key, mf_key_type mf_Key_Type = mf_key_type.MF_KEY_A)
+        public static void MifareClassicWriteKey(UInt16 Block, byte[] key, mf_key_type keyType = mf_key_type.MF_KEY_A)
         {
             byte[] buff = new byte[16];
             for (int i = 0; i < buff.Length; i++)
                 buff[i] = 255;
-            if (mf_Key_Type == mf_key_type.MF_KEY_A)
+            if (keyType == mf_key_type.MF_KEY_A)
                 Array.Copy(key, buff, 6);
-            if (mf_Key_Type == mf_key_type.MF_KEY_B)
+            if (keyType == mf_key_type.MF_KEY_B)
                 Array.Copy(key, 0, buff, 10, 6);
             Array.Copy(MfAccRights, 0, buff, 6, 4);
             MifareWriteBlock(Block, buff);
@@ -976,7 +972,7 @@ namespace ReaderConfigurator.Classes
             IntPtr _data = ArrayToMem(key);
             int result = mfp_write_perso(Block, _data);
             Marshal.FreeHGlobal(_data);
-            return result == 0;
+            return result == STATUS_OK;
         }
         public static bool MifarePlusWriteKeySL3(UInt16 Block, byte[] key)
         {
@@ -991,9 +987,9 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public static void MifarePlusInitiateKey(byte[] key)
         {
-            if (MifarePlusWriteKey((0x9000), key) && MifarePlusWriteKey((0x9001), key))
+            if (MifarePlusWriteKey(0x9000, key) && MifarePlusWriteKey(0x9001, key))
             {
-                MifarePlusWriteKey((0x9003), key);
+                MifarePlusWriteKey(0x9003, key);
             }
             mfp_commit_perso();
             PingTimer.Start();
@@ -1123,19 +1119,19 @@ namespace ReaderConfigurator.Classes
 
         #region Mifare UL
         /// <summary>
-        /// Appends byte_number × 4 bytes as hex to Data without clearing it. The native buffer is
-        /// 16 bytes, so byte_number may be at most 4; for example, 4 adds 32 hex characters.
+        /// Appends pageCount × 4 bytes as hex to Data without clearing it. The native buffer is
+        /// 16 bytes, so pageCount may be at most 4; for example, 4 adds 32 hex characters.
         /// </summary>
-        public static int MifareULPageRead(UInt16 page, byte byte_number, ref string Data)
+        public static int MifareULPageRead(UInt16 page, byte pageCount, ref string Data)
         {
             PingTimer.Stop();
             IntPtr _data = Marshal.AllocHGlobal(16);
-            byte[] Buffer = new byte[byte_number * 4];
+            byte[] pageBytes = new byte[pageCount * 4];
             int result = mfu_read_page(page, _data);
             if (result == STATUS_OK)
             {
-                Marshal.Copy(_data, Buffer, 0, byte_number * 4);
-                Data += BitConverter.ToString(Buffer).Replace("-", "");
+                Marshal.Copy(_data, pageBytes, 0, pageCount * 4);
+                Data += BitConverter.ToString(pageBytes).Replace("-", "");
             }
             Marshal.FreeHGlobal(_data);
             PingTimer.Start();
@@ -1215,7 +1211,7 @@ namespace ReaderConfigurator.Classes
             IntPtr _data = Marshal.AllocHGlobal(MaxCipursePacket);
             IntPtr _read = Marshal.AllocHGlobal(2);
             int counter = 0;
-            int ret = -1;
+            int ret = STATUS_ERROR;
             while (len > 0)
             {
                 ret = cps_read_bin(offset, (len > 48) ? (UInt16)48 : len, _data, _read, type);
@@ -1236,7 +1232,7 @@ namespace ReaderConfigurator.Classes
             return ret;
         }
 
-        public static int CipurseCreateFolder(byte[] FolderName = null, bool MasterCard = false)
+        public static int CipurseCreateFolder(byte[] FolderName = null, bool isMaster = false)
         {
             PingTimer.Stop();
             if (FolderName == null)
@@ -1246,16 +1242,16 @@ namespace ReaderConfigurator.Classes
             IntPtr name = ArrayToMem(FolderName);
             // A master folder is created with 2 keys, otherwise with 1. CipurseWriteFileAttributes
             // expects the same count.
-            int ret = cps_create_adf(0x20, 0x0, 0x01, 0x01, (byte)((MasterCard) ? 0x02 : 0x01), (UInt16)FolderName.Length, name, cps_sm_type.CPS_SM_RAW);
+            int ret = cps_create_adf(0x20, 0x0, 0x01, 0x01, (byte)(isMaster ? 0x02 : 0x01), (UInt16)FolderName.Length, name, cps_sm_type.CPS_SM_RAW);
             Marshal.FreeHGlobal(name);
             return ret;
         }
 
-        public static int CipurseCreateFile(byte[] file_contents, UInt16 FID = 0xECDA, byte SFID = 0x1D, bool MasterCard = false)
+        public static int CipurseCreateFile(byte[] file_contents, UInt16 FID = 0xECDA, byte SFID = 0x1D, bool isMaster = false)
         {
             PingTimer.Stop();
             // The create result is ignored; only the write of file_contents is reported.
-            cps_create_ef(0x01, SFID, FID, (UInt16)file_contents.Length, 0x00, (byte)((MasterCard) ? 0x02 : 0x01), cps_sm_type.CPS_SM_RAW);
+            cps_create_ef(0x01, SFID, FID, (UInt16)file_contents.Length, 0x00, (byte)(isMaster ? 0x02 : 0x01), cps_sm_type.CPS_SM_RAW);
             IntPtr data = ArrayToMem(file_contents);
             int result = cps_write_bin(0x00, (UInt16)file_contents.Length, data, cps_sm_type.CPS_SM_RAW);
             Marshal.FreeHGlobal(data);
@@ -1283,11 +1279,11 @@ namespace ReaderConfigurator.Classes
         {
             RFIDWake();
             CipurseSelectName();
-            CipurseSelectFile(0xECCF);
-            bool IsMaster = false;
+            CipurseSelectFile(MSFID);
+            bool isFresh = false;
             if(CipurseAuth(0x02, CipurseInitialKey)==STATUS_OK)
             {
-                IsMaster = true;                
+                isFresh = true;                
             }
             else
             {
@@ -1301,7 +1297,7 @@ namespace ReaderConfigurator.Classes
             CipurseWriteAESKey(0x2, key, 0x01, cps_sm_type.CPS_SM_MAC);
             // On a fresh card the ADF is selected again and key 2 is written a second time at that
             // level, after a new authentication with the initial key.
-            if(IsMaster)
+            if(isFresh)
             {
                 CipurseSelectName();                
                 CipurseAuth(0x02, CipurseInitialKey);//auth master
@@ -1319,17 +1315,17 @@ namespace ReaderConfigurator.Classes
         {
             PingTimer.Stop();
             IntPtr _data = ArrayToMem(data);
-            IntPtr _tmp = _data;
-            int ret = -0x3;
+            IntPtr _chunk = _data;
+            int ret = STATUS_PARAMETER_ERROR;
             while (len > 0)
             {
-                ret = cps_write_bin(offset, (len > 48) ? (UInt16)48 : len, _tmp, type);
+                ret = cps_write_bin(offset, (len > 48) ? (UInt16)48 : len, _chunk, type);
                 if (len > 48)
                     len -= 48;
                 else
                     len = 0;
                 offset += 48;
-                _tmp += 48;
+                _chunk += 48;
             }
             Marshal.FreeHGlobal(_data);
             PingTimer.Start();

@@ -10,11 +10,11 @@ namespace ReaderConfigurator.Exporter
 
         public void Export(params string[] args)
         {
-            string str = "";
+            string line = "";
             foreach (string s in args)
-                str += s + ";";
+                line += s + ";";
 
-            file.WriteLine(str);
+            file.WriteLine(line);
         }
 
         public void Init(string path)

@@ -61,12 +61,12 @@ namespace ReaderConfigurator.MasterCard
             Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(code)), 0, data, 14, 2);
             Array.Copy(code, 0, data, 16, 16);
 
-            var aesKey = Aes.Create();
+            var sessionAes = Aes.Create();
             Array.Copy(ElroliaApiWrapper.RFIDGenerateKeys(ref keybuffer), raw_data, 25);
-            aesKey.Key = keybuffer.Take(16).ToArray();
-            aesKey.Mode = CipherMode.ECB;
-            aesKey.Padding = PaddingMode.None;
-            var encryptor = aesKey.CreateEncryptor();
+            sessionAes.Key = keybuffer.Take(16).ToArray();
+            sessionAes.Mode = CipherMode.ECB;
+            sessionAes.Padding = PaddingMode.None;
+            var encryptor = sessionAes.CreateEncryptor();
             using (var memoryStream = new System.IO.MemoryStream())
             using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write))
             {

@@ -42,9 +42,9 @@ namespace ReaderConfigurator.MasterCard
             return writer.CheckCode(Password);
         }
 
-        public bool DecryptMasterCard(string Password, ref byte[] data)
+        public bool DecryptMasterCard(string passwd, ref byte[] data)
         {
-            FormPassword(Password);
+            FormPassword(passwd);
             writer.ReadMasterCard(this.Password, out byte[] mc, out Exception ex);
             if (mc == null)
                 return false;
@@ -64,9 +64,9 @@ namespace ReaderConfigurator.MasterCard
             return true;
         }
 
-        public bool EncryptMasterCard(string Password)
+        public bool EncryptMasterCard(string passwd)
         {
-            FormPassword(Password);
+            FormPassword(passwd);
 
             byte[] mc = new byte[112];
             Array.Copy(new byte[] { 0x43, 0x4f, 0x4e, 0x46, 0x49, 0x47, 0x00, 0x00 }, mc, 8);
@@ -74,8 +74,8 @@ namespace ReaderConfigurator.MasterCard
 
             if (Profile0 == null)
             {
-                Profile0 = new byte[MASTERCARD_COLOR_RG];
-                Array.Copy(Info, MASTERCARD_STANDARTS_POS, Profile0, 0, MASTERCARD_COLOR_RG);
+                Profile0 = new byte[48];
+                Array.Copy(Info, MASTERCARD_STANDARTS_POS, Profile0, 0, Profile0.Length);
             }
             Array.Copy(BitConverter.GetBytes(Crc16.ComputeChecksum(Profile0)), 0, mc, 12, 2);
 
@@ -96,10 +96,10 @@ namespace ReaderConfigurator.MasterCard
             var passMd5 = MD5.Create();
             byte[] DefPass = Encoding.ASCII.GetBytes("ELROLIA");
 
-            var AES = Aes.Create();
-            AES.Key = passMd5.ComputeHash(Encoding.ASCII.GetBytes(passwd));
-            AES.Mode = CipherMode.ECB;
-            var encryptor = AES.CreateEncryptor();
+            var aes = Aes.Create();
+            aes.Key = passMd5.ComputeHash(Encoding.ASCII.GetBytes(passwd));
+            aes.Mode = CipherMode.ECB;
+            var encryptor = aes.CreateEncryptor();
             using (var memoryStream = new System.IO.MemoryStream())
             using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write))
             {
