@@ -54,9 +54,9 @@ namespace ReaderConfigurator.Classes
         public abstract bool Read(ref string data, out Exception Ex);
         public abstract void Write(byte[] data, out Exception Ex);
 
-        public void SetActions(Action<bool> Check, Action<bool> Toggle, Action<string, string> Write)
+        public void SetActions(Action<bool> Enable, Action<bool> Toggle, Action<string, string> Write)
         {
-            EnableAction = Check;
+            EnableAction = Enable;
             ToggleAction = Toggle;
             WriteAction = Write;
         }

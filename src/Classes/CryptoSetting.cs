@@ -336,8 +336,7 @@ namespace ReaderConfigurator.Classes
         {
             if (a.KeyCode == Keys.Delete && WriteStrs.SelectedItems.Count != 0)
             {
-                ListView.SelectedListViewItemCollection col = new ListView.SelectedListViewItemCollection(WriteStrs);
-                col = WriteStrs.SelectedItems;
+                ListView.SelectedListViewItemCollection col = WriteStrs.SelectedItems;
                 // Removes from the end, so the remaining indices of the selected collection stay
                 // valid while it shrinks.
                 for (int i = col.Count - 1; i >= 0; i--)
@@ -358,8 +357,7 @@ namespace ReaderConfigurator.Classes
             // Rebuilds the hex box from the decimal box line by line, so any earlier hex text is
             // replaced.
             newItem.Clear();
-            var dec = newDecimalItem.Lines;
-            foreach (string dText in dec)
+            foreach (string dText in newDecimalItem.Lines)
             {
                 // The first blank line ends the conversion, and lines after it are not copied.
                 if (string.IsNullOrWhiteSpace(dText))
@@ -404,8 +402,8 @@ namespace ReaderConfigurator.Classes
                 data = data.Reverse().ToArray();
                 byte[] new8bytes = new byte[8];
                 Array.Copy(data, new8bytes, data.Length);
-                var ulValue = BitConverter.ToInt64(new8bytes, 0);
-                newDecimalItem.Text += ulValue.ToString() + "\r\n";
+                var value = BitConverter.ToInt64(new8bytes, 0);
+                newDecimalItem.Text += value.ToString() + "\r\n";
             }
             newDecimalItem.Visible = true;
             ItemLength.Visible = true;
@@ -490,16 +488,16 @@ namespace ReaderConfigurator.Classes
                         break;
                     }
 
-                    var temp = item;
-                    if (temp.Length % 2 != 0)
+                    var code = item;
+                    if (code.Length % 2 != 0)
                     {
                         // An odd-length code gets a trailing "0", for example "ABC" becomes
                         // "ABC0", because the byte converter rejects odd lengths.
-                        temp = item + "0";
+                        code = item + "0";
                     }
 
-                    WriteStrs.Items.Add(temp);
-                    RecordToWrite.Add(new Record(temp));
+                    WriteStrs.Items.Add(code);
+                    RecordToWrite.Add(new Record(code));
                 }
                 newItem.Text = "";
                 // With nothing queued, the screen stays in data entry.
@@ -563,12 +561,12 @@ namespace ReaderConfigurator.Classes
                 StreamReader reader = new StreamReader(ImportFile);
                 while (!reader.EndOfStream)
                 {
-                    var line = reader.ReadLine().Split(';', ',');
+                    var fields = reader.ReadLine().Split(';', ',');
                     // Decimal mode keeps only digits. Each field split by ';' or ',' becomes its
                     // own line in the box for the current number system.
                     var expr = ItemType.SelectedIndex == 0 ? "[^a-fA-F0-9]" : "[^0-9]";
                     TextBox box = ItemType.SelectedIndex == 0 ? (TextBox)newItem : newDecimalItem;
-                    foreach (var str in line.Where(t => !string.IsNullOrEmpty(t)))
+                    foreach (var str in fields.Where(t => !string.IsNullOrEmpty(t)))
                     {
                         string res = Regex.Replace(str, expr, "");
                         if (res.Length != 0)
@@ -579,9 +577,9 @@ namespace ReaderConfigurator.Classes
                 }
                 reader.Close();
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                MessageBox.Show(ResourceProvider.GetString("Error_SomeError") + a.Message);
+                MessageBox.Show(ResourceProvider.GetString("Error_SomeError") + ex.Message);
             }
         }
         /// <summary>
@@ -606,8 +604,7 @@ namespace ReaderConfigurator.Classes
             {
                 CurrentItem.Handled = true;
                 // This uses the record's queue index, which must match its ListView row.
-                int temp = RecordToWrite.IndexOf(CurrentItem);
-                MarkElement(temp);
+                MarkElement(RecordToWrite.IndexOf(CurrentItem));
                 // The next unwritten code (or the selected row) becomes current for the next card.
                 SetCurrentItem();
                 CardWritten();

@@ -36,16 +36,14 @@ namespace ReaderConfigurator.Classes
 
         private void FilterClipboard()
         {
-            string text = Clipboard.GetText(TextDataFormat.UnicodeText);
+            string[] clipboardLines = Clipboard.GetText(TextDataFormat.UnicodeText).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-            string[] mass = text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-
-            for (int i = 0; i < mass.Count(); i++)
+            for (int i = 0; i < clipboardLines.Count(); i++)
             {
-                mass[i] = System.Text.RegularExpressions.Regex.Replace(mass[i], @"[^0-9]", "");
+                clipboardLines[i] = System.Text.RegularExpressions.Regex.Replace(clipboardLines[i], @"[^0-9]", "");
             }
 
-            Clipboard.SetText(String.Join("\r\n", mass));
+            Clipboard.SetText(String.Join("\r\n", clipboardLines));
 
             SelectionLength = Clipboard.GetText().Length;
         }
@@ -83,7 +81,7 @@ namespace ReaderConfigurator.Classes
         {
             foreach (char c in ((TextBoxBase)sender).Text.ToUpper().ToArray())
             {
-                if (!new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', (char)'\n', (char)'\r' }.Contains(c))
+                if (!new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '\n', '\r' }.Contains(c))
                     e.Cancel = true;
             }
         }

@@ -35,12 +35,12 @@ namespace ReaderConfigurator.Classes
         }
         private void FilterClipboard()
         {
-            string[] Lines = Clipboard.GetText(TextDataFormat.UnicodeText).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-            for (int i = 0; i < Lines.Count(); i++)
+            string[] clipboardLines = Clipboard.GetText(TextDataFormat.UnicodeText).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < clipboardLines.Count(); i++)
             {
-                Lines[i] = Regex.Replace(Lines[i], @"[^a-fA-F0-9]", "");
+                clipboardLines[i] = Regex.Replace(clipboardLines[i], @"[^a-fA-F0-9]", "");
             }
-            Clipboard.SetText(string.Join("\r\n", Lines));
+            Clipboard.SetText(string.Join("\r\n", clipboardLines));
             // Selects as many characters as will be pasted, so the paste overwrites them
             // instead of inserting.
             SelectionLength = Clipboard.GetText().Length;

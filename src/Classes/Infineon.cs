@@ -252,7 +252,7 @@ namespace ReaderConfigurator.Classes
 
             // Conversion errors here are thrown to the caller, not returned through Ex.
             byte[] key = ByteConverter.StringToByteArrayFastest(ADFKey.Text);
-            ElroliaApiWrapper.ConfigSetKey(crypto_type.CFG_KEY_AES, mf_key_type.MF_KEY_A, (byte)0, (byte)16, key);
+            ElroliaApiWrapper.ConfigSetKey(crypto_type.CFG_KEY_AES, mf_key_type.MF_KEY_A, 0, 16, key);
         }
 
         public void WriteKey(byte[] master, int offset)

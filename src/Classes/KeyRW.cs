@@ -18,7 +18,7 @@ namespace ReaderConfigurator.Classes
         public static KeyRW FirstInstance { private get; set; }
         public bool ClassicModeFlag { get; private set; }
         private readonly GroupBox mainGB;
-        private readonly TabControl lst;
+        private readonly TabControl standardTabs;
 
         public List<CardStandart> standarts = new List<CardStandart>();
 
@@ -32,7 +32,7 @@ namespace ReaderConfigurator.Classes
         private readonly SaveFileDialog SaveDialog;
         private CardStandart ActiveElement;
         private CardStandart SelectedOnAnotherForm;
-        private readonly TabPage tp;
+        private readonly TabPage hostPage;
 
         private readonly ComboBox cbSelectCoding;
         private readonly IDbConnection dbConn;
@@ -50,7 +50,7 @@ namespace ReaderConfigurator.Classes
         private bool HaveUnsaved;
         private bool BankAttachmentNeeded;
 
-        private bool _ClassicModeFlag;
+        private bool savedClassicModeFlag;
         private byte _SecurityModes;
 
         private readonly IExporter Exporter;
@@ -103,7 +103,7 @@ namespace ReaderConfigurator.Classes
             this.Save = Save;
             this.Activate = Activate;
             this.Reset = Reset;
-            tp = thisPage;
+            hostPage = thisPage;
             cbSelectCoding = cbOnAnotherStr;
             SaveDialog = SaveFiles;
             ChooseClassicMode = SetClassicMode;
@@ -130,7 +130,7 @@ namespace ReaderConfigurator.Classes
                 prov.Init(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\keys.xml");
             }
 
-            lst = KeyStandartBox;
+            standardTabs = KeyStandartBox;
             KeyStandartBox.SelectedIndexChanged += KeyStandartSelect;
 
             foreach (var std in standarts)
@@ -182,8 +182,7 @@ namespace ReaderConfigurator.Classes
             }
 
             dbConn = new MemoryPlacing();
-            var x = new Exception();
-            dbConn.InitConnection("db.db", out x);
+            dbConn.InitConnection("db.db", out _);
 
             ActiveElement = standarts[0];
 
@@ -194,13 +193,13 @@ namespace ReaderConfigurator.Classes
 
             // Snapshot of the mode at startup. HaveEditedStandarts compares against it, and
             // ResetAll restores it.
-            _ClassicModeFlag = ClassicModeFlag;
+            savedClassicModeFlag = ClassicModeFlag;
         }
 
         private void KeyBoxRefresh()
         {
-            KeyStandartSelect(lst, EventArgs.Empty);
-            lst.Refresh();
+            KeyStandartSelect(standardTabs, EventArgs.Empty);
+            standardTabs.Refresh();
         }
 
 
@@ -210,22 +209,21 @@ namespace ReaderConfigurator.Classes
 
         private void TabPageItemDrawer(object sender, DrawItemEventArgs e)
         {
-            var e_graphics = e.Graphics;
-            var Text_Color = new SolidBrush(Color.Black);
+            var textBrush = new SolidBrush(Color.Black);
 
-            // Every tab page in lst must belong to a standard, or current_std is null when the tab
-            // is drawn.
-            var current_std = standarts.FirstOrDefault(t => t.MainPanel == lst.TabPages[e.Index]);
+            // Every tab page in standardTabs must belong to a standard, or current_std is null when
+            // the tab is drawn.
+            var current_std = standarts.FirstOrDefault(t => t.MainPanel == standardTabs.TabPages[e.Index]);
 
             // Enabled standards are drawn bold, so their tabs show which standards are active.
             var CurrentFont = new Font(current_std.MainPanel.Font,
                 current_std.Enabled ? FontStyle.Bold : FontStyle.Regular);
 
-            e_graphics.DrawString(current_std.MainPanel.Text, 
+            e.Graphics.DrawString(current_std.MainPanel.Text, 
                 CurrentFont, 
-                Text_Color, 
-                lst.GetTabRect(e.Index));
-            Text_Color.Dispose();
+                textBrush, 
+                standardTabs.GetTabRect(e.Index));
+            textBrush.Dispose();
             CurrentFont.Dispose();
         }
 
@@ -245,8 +243,8 @@ namespace ReaderConfigurator.Classes
             var cmbx = (ComboBox) sndr.Tag;
             ((CardStandart) cmbx.SelectedItem).Show();
 
-            ((TabControl) tp.Parent).SelectedTab = tp;
-            lst.SelectedTab = ((CardStandart) cmbx.SelectedItem).MainPanel;
+            ((TabControl) hostPage.Parent).SelectedTab = hostPage;
+            standardTabs.SelectedTab = ((CardStandart) cmbx.SelectedItem).MainPanel;
         }
 
         private void KeyStandartSelect(object sender, EventArgs args)
@@ -354,7 +352,7 @@ namespace ReaderConfigurator.Classes
             ActionToggleButtons(false);
         }
 
-        private void SaveFl()
+        private void ExportRecords()
         {
             if (SaveDialog.ShowDialog() != DialogResult.OK)
             {
@@ -374,11 +372,11 @@ namespace ReaderConfigurator.Classes
             dbConn.CloseConnection();
         }
 
-        private void SaveClick(object Handler, MouseEventArgs a)
+        private void SaveClick(object sender, MouseEventArgs a)
         {
             SaveDialog.AddExtension = true;
             SaveDialog.Filter = Exporter.SaveMask;
-            SaveFl();
+            ExportRecords();
         }
 
         /// <summary>
@@ -387,18 +385,17 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public static string GetCardData(byte[] UID)
         {
-            var x = FirstInstance.dbConn.GetFirstRecord(BitConverter.ToString(UID));
-            return x?[1];
+            return FirstInstance.dbConn.GetFirstRecord(BitConverter.ToString(UID))?[1];
         }
 
 
-        private void ClassicModeCheckbox(object Handler, EventArgs a)
+        private void ClassicModeCheckbox(object sender, EventArgs a)
         {
             // A checked box means secure mode. Unchecking it enters classic mode, which locks the
             // standard tabs and their buttons.
-            ClassicModeFlag = !((CheckBox) Handler).Checked;
+            ClassicModeFlag = !((CheckBox) sender).Checked;
 
-            lst.Enabled = !ClassicModeFlag;
+            standardTabs.Enabled = !ClassicModeFlag;
             Save.Enabled = Activate.Enabled = Reset.Enabled = !ClassicModeFlag;
 
             if (ClassicModeFlag)
@@ -453,36 +450,36 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public bool ReadKey(CardType Card, ref string Result, byte[] SecurityKey = null)
         {
-            var flag = false;
+            var result = false;
             switch (Card)
             {
                 case CardType.MIFAREUL:
-                    flag = ((MifareUL) standarts.FirstOrDefault(t => t.GetType() == typeof(MifareUL))).Scan(ref Result);
+                    result = ((MifareUL) standarts.FirstOrDefault(t => t.GetType() == typeof(MifareUL))).Scan(ref Result);
                     break;
                 case CardType.MIFARE4K:
                 case CardType.MIFARE1K:
                 case CardType.MIFAREMINI:
-                    var stdz = (Mifare) standarts.Where(t => t.GetType() == typeof(Mifare))
+                    var classic = (Mifare) standarts.Where(t => t.GetType() == typeof(Mifare))
                         .FirstOrDefault(t => !((Mifare) t).Plus);
-                    if (stdz.CheckMifareParameters(Card))
+                    if (classic.CheckMifareParameters(Card))
                     {
-                        flag = stdz.Scan(ref Result);
+                        result = classic.Scan(ref Result);
                     }
 
                     break;
                 case CardType.MIFAREPLUSSE:
                 case CardType.MIFAREPLUSS:
                 case CardType.MIFAREPLUSX:
-                    var std = (Mifare) standarts.Where(t => t.GetType() == typeof(Mifare))
+                    var plus = (Mifare) standarts.Where(t => t.GetType() == typeof(Mifare))
                         .FirstOrDefault(t => ((Mifare) t).Plus);
-                    if (std.CheckMifareParameters(Card))
+                    if (plus.CheckMifareParameters(Card))
                     {
-                        flag = std.Scan(ref Result);
+                        result = plus.Scan(ref Result);
                     }
 
                     break;
                 case CardType.CIPURSE:
-                    flag = ((Infineon) standarts.FirstOrDefault(t => t.GetType() == typeof(Infineon))).Scan(
+                    result = ((Infineon) standarts.FirstOrDefault(t => t.GetType() == typeof(Infineon))).Scan(
                         ref Result);
                     break;
                 case CardType.TEMIC:
@@ -492,7 +489,7 @@ namespace ReaderConfigurator.Classes
                     break;
             }
 
-            return flag;
+            return result;
         }
 
         public static bool WriteKeyStatic(byte[] Info)
@@ -720,7 +717,7 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public bool HaveEditedStandarts =>
             (!ClassicModeFlag && standarts.Exists(e => e.IsEdited)) ||
-            ClassicModeFlag != _ClassicModeFlag ||
+            ClassicModeFlag != savedClassicModeFlag ||
             (!ClassicModeFlag && _SecurityModes != MasterConfigByte);
 
 
@@ -730,8 +727,8 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public void GetMifareKey(byte[] mc, int offset)
         {
-            var Mifare = (Mifare) standarts[1];
-            if (!Mifare.Enabled)
+            var classic = (Mifare) standarts[1];
+            if (!classic.Enabled)
             {
                 for (var i = offset; i < offset + 6; i++)
                 {
@@ -741,7 +738,7 @@ namespace ReaderConfigurator.Classes
                 return;
             }
 
-            Mifare.WriteKey(mc, offset);
+            classic.WriteKey(mc, offset);
         }
 
         /// <summary>
@@ -753,8 +750,8 @@ namespace ReaderConfigurator.Classes
             var Inf = (Infineon) standarts[3];
             if (!Inf.Enabled)
             {
-                var Mifare = (Mifare) standarts[2];
-                if (!Mifare.Enabled)
+                var plus = (Mifare) standarts[2];
+                if (!plus.Enabled)
                 {
                     for (var i = offset; i < offset + 16; i++)
                     {
@@ -764,7 +761,7 @@ namespace ReaderConfigurator.Classes
                     return;
                 }
 
-                Mifare.WriteKey(mc, offset);
+                plus.WriteKey(mc, offset);
                 return;
             }
 
@@ -792,19 +789,19 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public byte GetKeyByte()
         {
-            var Mifare = (Mifare) standarts[1];
-            if (!Mifare.Enabled)
+            var classic = (Mifare) standarts[1];
+            if (!classic.Enabled)
             {
-                var Std = (Mifare) standarts[2];
-                if (!Std.Enabled)
+                var plus = (Mifare) standarts[2];
+                if (!plus.Enabled)
                 {
                     return 0;
                 }
 
-                return Std.KeyByte;
+                return plus.KeyByte;
             }
 
-            return Mifare.KeyByte;
+            return classic.KeyByte;
         }
 
         /// <summary>
@@ -826,10 +823,10 @@ namespace ReaderConfigurator.Classes
         {
             for (var i = 2; i > 0; i--)
             {
-                var Mifare = (Mifare) standarts[i];
-                if (Mifare.Enabled)
+                var mifare = (Mifare) standarts[i];
+                if (mifare.Enabled)
                 {
-                    return Mifare.Block;
+                    return mifare.Block;
                 }
             }
 
@@ -843,10 +840,10 @@ namespace ReaderConfigurator.Classes
         {
             for (var i = 2; i > 0; i--)
             {
-                var Mifare = (Mifare) standarts[i];
-                if (Mifare.Enabled)
+                var mifare = (Mifare) standarts[i];
+                if (mifare.Enabled)
                 {
-                    Mifare.Block = block;
+                    mifare.Block = block;
                 }
             }
         }
@@ -855,29 +852,29 @@ namespace ReaderConfigurator.Classes
         /// Uses bits 4, 2 and 1 like MasterConfigByte, but also disables standards whose bit is
         /// clear. For example, 6 enables Mifare and Mifare Plus and disables Infineon.
         /// </summary>
-        public void SetActiveStandarts(byte standarts)
+        public void SetActiveStandarts(byte mask)
         {
-            if (standarts >= 4)
+            if (mask >= 4)
             {
                 this.standarts[1].Enabled = true;
-                standarts -= 4;
+                mask -= 4;
             }
             else
             {
                 this.standarts[1].Enabled = false;
             }
 
-            if (standarts >= 2)
+            if (mask >= 2)
             {
                 this.standarts[2].Enabled = true;
-                standarts -= 2;
+                mask -= 2;
             }
             else
             {
                 this.standarts[2].Enabled = false;
             }
 
-            this.standarts[3].Enabled = standarts > 0;
+            this.standarts[3].Enabled = mask > 0;
         }
 
 
@@ -885,7 +882,7 @@ namespace ReaderConfigurator.Classes
         /// Fails without saving anything when secure mode has an empty mask, because the reader
         /// would then accept no standard.
         /// </summary>
-        public bool SaveAll (out Exception ex, bool Weigand = false)
+        public bool SaveAll (out Exception ex, bool wiegand = false)
         {
             ex = null;
 
@@ -901,7 +898,7 @@ namespace ReaderConfigurator.Classes
                 // Wiegand, for classic mode and for disabled standards.
                 std.Save();
 
-                if (Weigand || ClassicModeFlag || !std.Enabled)
+                if (wiegand || ClassicModeFlag || !std.Enabled)
                 {
                     continue;
                 }
@@ -918,9 +915,9 @@ namespace ReaderConfigurator.Classes
             }
 
             // The saved-mode snapshot advances only after every write has succeeded.
-            _ClassicModeFlag = ClassicModeFlag;
+            savedClassicModeFlag = ClassicModeFlag;
 
-            if (!Weigand)
+            if (!wiegand)
             {
                 // In Wiegand mode the reader's security mode is left unchanged.
                 ElroliaApiWrapper.SetSecurityMode(ClassicModeFlag ? (byte) 0 : MasterConfigByte);
@@ -938,8 +935,8 @@ namespace ReaderConfigurator.Classes
 
             // Goes back to the mode from startup or from the last successful SaveAll. The check box
             // follows, and its handler sets the tabs and buttons for that mode.
-            ClassicMode.Checked = !_ClassicModeFlag;
-            ClassicModeFlag = _ClassicModeFlag;
+            ClassicMode.Checked = !savedClassicModeFlag;
+            ClassicModeFlag = savedClassicModeFlag;
         }
 
 

@@ -81,30 +81,29 @@ namespace ReaderConfigurator.Classes
 
 		public override bool Scan(ref string key)
         {
-			bool Suc = false;
-			byte[] data = new byte[16], PassKey = new byte[16];
-
-			PassKey = ByteConverter.StringToByteArrayFastest(Key.Text);
+			bool success = false;
+			byte[] data = new byte[16];
+			byte[] PassKey = ByteConverter.StringToByteArrayFastest(Key.Text);
 
 			if (_MifarePlus3S)
             {
 				if (ElroliaApiWrapper.MifarePlusAESAuth(ElroliaApiWrapper.MifarePlusKeyNumber(CountBlock(), IsKeyA ? mf_key_type.AES_KEY_A : mf_key_type.AES_KEY_B), PassKey))
-					Suc = ElroliaApiWrapper.MifareReadBlock(CountBlock(), ref data) == 0;
+					success = ElroliaApiWrapper.MifareReadBlock(CountBlock(), ref data) == 0;
 				else
-					Suc = false;
+					success = false;
 			}
 			else
 			{
 				if (ElroliaApiWrapper.MifareClassicAuth(CountBlock(), IsKeyA ? mf_key_type.KEY_A : mf_key_type.KEY_B, PassKey))
-					Suc = ElroliaApiWrapper.MifareReadBlock(CountBlock(), ref data) == 0;
+					success = ElroliaApiWrapper.MifareReadBlock(CountBlock(), ref data) == 0;
 				else
-					Suc = false;
+					success = false;
 			}
 
 			// The block read is given back as hex without dashes, as Read gives it.
-			if (Suc)
+			if (success)
 				key = BitConverter.ToString(data).Replace("-", "");
-			return Suc;
+			return success;
         }
 
 		/// <summary>
@@ -138,7 +137,7 @@ namespace ReaderConfigurator.Classes
 			}
 		}
 
-		private static Mifare Init(ref TabPage options, ref HexBox val, ref ComboBox sectors, ref ComboBox blocks,
+		private static Mifare Init(ref TabPage options, ref HexBox keyBox, ref ComboBox sectors, ref ComboBox blocks,
 			ref ComboBox blocks16, ref ComboBox keys, bool is3S)
 		{
 			Mifare mifare = new Mifare()
@@ -148,7 +147,7 @@ namespace ReaderConfigurator.Classes
 				BlocksLong = blocks16,
 				Sectors = sectors,
 				_MifarePlus3S = is3S,
-				Key = val,
+				Key = keyBox,
 				Keys = keys
 			};
 			mifare.SectorFill(ref sectors);
@@ -168,27 +167,27 @@ namespace ReaderConfigurator.Classes
 			// The default key is all F: 12 hex digits (6 bytes) for Crypto1, 32 digits (16 bytes)
 			// for AES.
 			int len = is3S ? 32 : 12;
-			val.MaxLength = len;
+			keyBox.MaxLength = len;
 			for (byte i = 0; i < len; i++)
 			{
-				val.Text += "F";
+				keyBox.Text += "F";
 			}
-			val.Validating += mifare.HexFieldValidation;
-			val.TextChanged += mifare.TextboxFill;
+			keyBox.Validating += mifare.HexFieldValidation;
+			keyBox.TextChanged += mifare.TextboxFill;
 
 			return mifare;
 		}
 
-		public static Mifare InitMifare(ref TabPage options, ref HexBox val, ref ComboBox sectors,
+		public static Mifare InitMifare(ref TabPage options, ref HexBox keyBox, ref ComboBox sectors,
 			ref ComboBox blocks, ref ComboBox blockslong, ref ComboBox keys)
         {
-			return Init(ref options, ref val, ref sectors, ref blocks, ref blockslong, ref keys, false);
+			return Init(ref options, ref keyBox, ref sectors, ref blocks, ref blockslong, ref keys, false);
         }
 
-		public static Mifare InitMifarePlus(ref TabPage options, ref HexBox val, ref ComboBox sectors,
+		public static Mifare InitMifarePlus(ref TabPage options, ref HexBox keyBox, ref ComboBox sectors,
 			ref ComboBox blocks, ref ComboBox blockslong, ref ComboBox keys)
         {
-			return Init(ref options, ref val, ref sectors, ref blocks, ref blockslong, ref keys, true);
+			return Init(ref options, ref keyBox, ref sectors, ref blocks, ref blockslong, ref keys, true);
 		}
 
 		public override void Show()
@@ -424,13 +423,13 @@ namespace ReaderConfigurator.Classes
 		/// </summary>
 		private ushort CountBlock()
         {
-			ushort ex = 0;
+			ushort blockNumber = 0;
 			for (byte i = 0; i < 32 && i < Sector; i++)
-				ex += 4;
+				blockNumber += 4;
 			for (byte i = 32; i < Sector; i++)
-				ex += 16;
-			ex = (ushort)(ex + block);
-			return ex;
+				blockNumber += 16;
+			blockNumber = (ushort)(blockNumber + block);
+			return blockNumber;
 		}
 
 		/// <summary>
@@ -439,13 +438,13 @@ namespace ReaderConfigurator.Classes
 		/// </summary>
 		private ushort KeyBlock()
         {
-			ushort ex = 0;
+			ushort trailerBlock = 0;
 			for (byte i = 0; i < 32 && i < Sector; i++)
-				ex += 4;
+				trailerBlock += 4;
 			for (byte i = 32; i < Sector; i++)
-				ex += 16;
-			ex += (ushort)(Sector < 32 ? 3 : 15);
-			return ex;
+				trailerBlock += 16;
+			trailerBlock += (ushort)(Sector < 32 ? 3 : 15);
+			return trailerBlock;
 		}
 
 		public override void Render(ref TextBox ctrl)
@@ -477,14 +476,14 @@ namespace ReaderConfigurator.Classes
             {
 				Ex = null;
 				ElroliaApiWrapper.RFIDWake();
-				ushort nPassKey, npPassKey;
-				npPassKey = ElroliaApiWrapper.MifarePlusKeyNumber(CountBlock(), IsKeyA ? mf_key_type.AES_KEY_A : mf_key_type.AES_KEY_B);
+				ushort otherKeyNumber, keyNumber;
+				keyNumber = ElroliaApiWrapper.MifarePlusKeyNumber(CountBlock(), IsKeyA ? mf_key_type.AES_KEY_A : mf_key_type.AES_KEY_B);
 				// On a card that is not empty, writing needs authentication first. On an empty
 				// card the key is written and initiated, then the reader is woken and switched to
 				// level 4 before authenticating.
-				if (!ElroliaApiWrapper.MifarePlusIsEmpty(npPassKey, PassKey))
+				if (!ElroliaApiWrapper.MifarePlusIsEmpty(keyNumber, PassKey))
 				{
-					if (!ElroliaApiWrapper.MifarePlusAESAuth(npPassKey, PassKey))
+					if (!ElroliaApiWrapper.MifarePlusAESAuth(keyNumber, PassKey))
 					{
 						Ex = new Exception(ResourceProvider.MainRM.GetString("WrongKeyOrCardProblem"));
 						return;
@@ -494,8 +493,8 @@ namespace ReaderConfigurator.Classes
 				}
 				else
 				{
-					nPassKey = ElroliaApiWrapper.MifarePlusKeyNumber(CountBlock(), IsKeyA ? mf_key_type.AES_KEY_B : mf_key_type.AES_KEY_A);
-					ElroliaApiWrapper.MifarePlusWriteKey(nPassKey, PassKey);
+					otherKeyNumber = ElroliaApiWrapper.MifarePlusKeyNumber(CountBlock(), IsKeyA ? mf_key_type.AES_KEY_B : mf_key_type.AES_KEY_A);
+					ElroliaApiWrapper.MifarePlusWriteKey(otherKeyNumber, PassKey);
 					if (!ElroliaApiWrapper.MifarePlusWriteKey(CountBlock(), data))
 						Ex = new Exception(ResourceProvider.GetString("CardNotWorking"));
 					ElroliaApiWrapper.MifarePlusInitiateKey(PassKey);

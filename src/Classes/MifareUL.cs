@@ -137,25 +137,25 @@ namespace ReaderConfigurator.Classes
         /// offset number.SelectedIndex in the first page and taking at most 10 bytes. For example,
         /// 10 bytes with offset 1 go d0..d2 into slots 1..3 of page P, then d3..d6 into P+1, then
         /// d7..d9 into P+2. Only the last write gets true as its third argument, which restarts
-        /// polling. The save buffer is reused between pages. Empty data writes no page.
+        /// polling. The page buffer is reused between pages. Empty data writes no page.
         /// </summary>
         public override void Write(byte[] data, out Exception Ex)
         {
 			Ex = null;
-			byte[] save = new byte[4];
+			byte[] pageBuffer = new byte[4];
 			int p = 0;
-			ushort _page = (ushort)page.SelectedIndex;
+			ushort pageNumber = (ushort)page.SelectedIndex;
 			while (p < data.Length && p < 10)
 			{
 				for (int i = p == 0 ? number.SelectedIndex : 0; i < 4 && p < 10; i++)
 				{
-					save[i] = data[p++];
+					pageBuffer[i] = data[p++];
 					if (p >= data.Length)
 						break;
 				}
 				// A refused page is reported; the pages after it are still written, so that the last
 				// one restarts polling.
-				if (ElroliaApiWrapper.MifareULPageWrite(_page++, save, p >= data.Length || p >= 10) != 0)
+				if (ElroliaApiWrapper.MifareULPageWrite(pageNumber++, pageBuffer, p >= data.Length || p >= 10) != 0)
 					Ex = new Exception(ResourceProvider.GetString("CardNotWorking"));
 			}
 			if (Ex != null)
@@ -169,11 +169,11 @@ namespace ReaderConfigurator.Classes
 			Ex = null;
 		}
 
-        public override void ImportConfig(string Path, string ClassName = "")
+        public override void ImportConfig(string Path, string ProfileName = "")
         {
 			IConfigProvider provider = new XmlConfigProvider();
 			provider.Init(Path);
-			if (!provider.OpenConfig("MifareUL" + ClassName, false))
+			if (!provider.OpenConfig("MifareUL" + ProfileName, false))
 				return;
 			_enabled = enabled = Convert.ToBoolean(provider.ReadField("Enabled"));
 			_page = Convert.ToInt32(provider.ReadField("Page"));
@@ -181,11 +181,11 @@ namespace ReaderConfigurator.Classes
 			SetControls();
 		}
 
-        public override void ExportConfig(string Path, string ClassName = "")
+        public override void ExportConfig(string Path, string ProfileName = "")
         {
 			IConfigProvider provider = new XmlConfigProvider();
 			provider.Init(Path);
-			provider.OpenConfig("MifareUL" + ClassName, true);
+			provider.OpenConfig("MifareUL" + ProfileName, true);
 			provider.WriteField("Enabled", Enabled.ToString());
 			provider.WriteField("Page", _page.ToString());
 			provider.WriteField("Number", _number.ToString());

@@ -18,7 +18,7 @@ namespace ReaderConfigurator.Classes
 
         public override Type Type => typeof(NoCard);
 
-        public override void ExportConfig(string Path, string ClassName = "")
+        public override void ExportConfig(string Path, string ProfileName = "")
         {
         }
 
@@ -26,7 +26,7 @@ namespace ReaderConfigurator.Classes
         {
         }
 
-        public override void ImportConfig(string Path, string ClassName = "")
+        public override void ImportConfig(string Path, string ProfileName = "")
         {
         }
 

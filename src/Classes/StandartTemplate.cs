@@ -13,8 +13,8 @@ namespace ReaderConfigurator.Classes
             // The order gets one digit per position plus a 0 terminator. For example, length 4
             // gives "0123", or "3210" when reversed.
             template.order = new byte[length + 1];
-            template.order[length] = (byte)0;
-            template.template = new byte[3] { (byte)'%', (byte)'u', (byte)0 };
+            template.order[length] = 0;
+            template.template = new byte[3] { (byte)'%', (byte)'u', 0 };
             for (int i = 0; i < length; ++i)
             {
                 if (reversed)
@@ -37,7 +37,7 @@ namespace ReaderConfigurator.Classes
             resulted_template.template = new byte[3 + a.Length];
             resulted_template.template[0] = (byte)'%';
             resulted_template.template[resulted_template.template.Length - 2] = (byte)'X';
-            resulted_template.template[resulted_template.template.Length - 1] = (byte)0;
+            resulted_template.template[resulted_template.template.Length - 1] = 0;
             for (int i = 0; i < a.Length; ++i)
             {
                 resulted_template.template[i + 1] = (byte)a[i];
@@ -48,7 +48,7 @@ namespace ReaderConfigurator.Classes
             {
                 resulted_template.order[i] = (byte)template[i];
             }
-            resulted_template.order[template.Length] = (byte)0;
+            resulted_template.order[template.Length] = 0;
             return resulted_template;
         }
     }

@@ -224,12 +224,12 @@ namespace ReaderConfigurator.Classes
 			Ex = new NotImplementedException();
 		}
 
-        public override void ImportConfig(string Path, string ClassName = "")
+        public override void ImportConfig(string Path, string ProfileName = "")
         {
 			throw new NotImplementedException();
         }
 
-        public override void ExportConfig(string Path, string ClassName = "")
+        public override void ExportConfig(string Path, string ProfileName = "")
         {
 			throw new NotImplementedException();
         }

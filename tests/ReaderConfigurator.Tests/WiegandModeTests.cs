@@ -78,7 +78,7 @@ namespace ReaderConfigurator.Tests
                     {
                         KeyRW k = Keys(p);
                         w.Click("lbProfile" + p);
-                        F<TabControl>(k, "lst").SelectedTab = k.standarts[1].MainPanel;
+                        F<TabControl>(k, "standardTabs").SelectedTab = k.standarts[1].MainPanel;
                         Assert.Equal(ResourceProvider.GetString("Deactivate"), F<Button>(k, "Activate").Text);
                         Assert.Equal(new[] { 2 + p, 1, 1 }, new[] { "Sectors", "Blocks", "Keys" }.Select(c => F<ComboBox>(k.standarts[1], c).SelectedIndex));
                     }
@@ -272,9 +272,9 @@ namespace ReaderConfigurator.Tests
             CheckBox secure = w.Get<CheckBox>(p == 0 ? "cbProtectedMode0" : "cbClassicMode" + p);
             if (!secure.Checked)
                 w.Click(secure);
-            Assert.True(F<TabControl>(k, "lst").Enabled);
+            Assert.True(F<TabControl>(k, "standardTabs").Enabled);
             CardStandart s = k.standarts[std];
-            F<TabControl>(k, "lst").SelectedTab = s.MainPanel;
+            F<TabControl>(k, "standardTabs").SelectedTab = s.MainPanel;
             if (!s.Enabled)
                 w.Click(F<Button>(k, "Activate"));
             if (s is Mifare)
