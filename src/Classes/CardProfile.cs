@@ -66,7 +66,7 @@ namespace ReaderConfigurator.Classes
             IConfigProvider xml = new XmlConfigProvider();
             xml.Init(Path);
 
-            if (!xml.OpenConfig($"Common", false))
+            if (!xml.OpenConfig("Common", false))
                 return;
 
             if (ProfileActive != null)
@@ -137,7 +137,7 @@ namespace ReaderConfigurator.Classes
             ProfilePage.Text = ProfileText;
         }
 
-        private void saveClickHandler(object e, EventArgs a)
+        private void saveClickHandler(object sender, EventArgs e)
         {
             SaveProfile();
         }
@@ -171,7 +171,7 @@ namespace ReaderConfigurator.Classes
             IConfigProvider xml = new XmlConfigProvider();
             xml.Init(Path);
 
-            if (xml.OpenConfig($"Common", true))
+            if (xml.OpenConfig("Common", true))
                 xml.WriteField("Active", IsActive.ToString());
 
             xml.SaveConfig();

@@ -23,7 +23,7 @@ namespace ReaderConfigurator.Classes
 
         private byte _userCode = 3;
 
-        private ComboBox Wiegand_type;
+        private ComboBox WiegandTypeBox;
 
         private ComboBox ByteOrderHF;
         private ComboBox PaddingHF;
@@ -60,7 +60,7 @@ namespace ReaderConfigurator.Classes
         private CodeSetting() { }
 
         public static CodeSetting Init(ref
-             ComboBox Wiegand_selector,
+             ComboBox WiegandBox,
              ref ComboBox ByteOrderH, ref ComboBox PaddingH, ref ComboBox CroppingH,
              ref ComboBox ByteOrderL, ref ComboBox PaddingL, ref ComboBox CroppingL,
              ref Button Set, ref Button Reset,
@@ -78,30 +78,30 @@ namespace ReaderConfigurator.Classes
             // Item order fixes the mapping. Index 0 is direct order, front padding or front
             // cropping; index 1 is reverse, back padding or back cropping. The stored flags depend
             // on this order.
-            foreach (var m in boxes)
+            foreach (var box in boxes)
             {
-                m.Items.Add(res.GetString("ByteOrder_DIR"));
-                m.Items.Add(res.GetString("ByteOrder_REV"));
+                box.Items.Add(res.GetString("ByteOrder_DIR"));
+                box.Items.Add(res.GetString("ByteOrder_REV"));
             }
             boxes = new List<ComboBox>();
             boxes.Add(PaddingH);
             boxes.Add(PaddingL);
-            foreach (var m in boxes)
+            foreach (var box in boxes)
             {
-                m.Items.Add(res.GetString("Padding_front"));
-                m.Items.Add(res.GetString("Padding_back"));
+                box.Items.Add(res.GetString("Padding_front"));
+                box.Items.Add(res.GetString("Padding_back"));
             }
             boxes = new List<ComboBox>();
             boxes.Add(CroppingH);
             boxes.Add(CroppingL);
-            foreach (var m in boxes)
+            foreach (var box in boxes)
             {
-                m.Items.Add(res.GetString("Cropping_front"));
-                m.Items.Add(res.GetString("Cropping_back"));
+                box.Items.Add(res.GetString("Cropping_front"));
+                box.Items.Add(res.GetString("Cropping_back"));
             }
             CodeSetting thisSetting = new CodeSetting()
             {
-                Wiegand_type = Wiegand_selector,
+                WiegandTypeBox = WiegandBox,
                 ByteOrderHF = ByteOrderH, PaddingHF = PaddingH, CroppingHF = CroppingH,
                 ByteOrderLF = ByteOrderL, PaddingLF = PaddingL, CroppingLF = CroppingL,
                 Set = Set, Reset = Reset,
@@ -114,9 +114,9 @@ namespace ReaderConfigurator.Classes
             thisSetting.wiegand_types.Add(new Wiegand_selector("Wiegand 34", Classes.Wiegand_type.WIEGAND_34));
             thisSetting.wiegand_types.Add(new Wiegand_selector("Wiegand 42", Classes.Wiegand_type.WIEGAND_42));
             thisSetting.wiegand_types.Add(new Wiegand_selector("Wiegand 58", Classes.Wiegand_type.WIEGAND_58));
-            Wiegand_selector.DataSource = thisSetting.wiegand_types;
-            Wiegand_selector.DisplayMember = "Type_name";
-            Wiegand_selector.ValueMember = "Data";
+            WiegandBox.DataSource = thisSetting.wiegand_types;
+            WiegandBox.DisplayMember = "Type_name";
+            WiegandBox.ValueMember = "Data";
             thisSetting.SetHandlers();
             return thisSetting;
         }
@@ -125,7 +125,7 @@ namespace ReaderConfigurator.Classes
         {
             // The byte is used directly as an index, so it must be 0 to 3 or the ComboBox throws
             // ArgumentOutOfRangeException.
-            Wiegand_type.SelectedIndex = (_weigand = weigand);
+            WiegandTypeBox.SelectedIndex = (_weigand = weigand);
             ByteOrderHF.SelectedIndex = ((_orderHF) = reverseH) ? 1 : 0;
             PaddingHF.SelectedIndex = ((_paddingHF) = backPadH) ? 1 : 0;
             CroppingHF.SelectedIndex = ((_croppingHF) = firstByteCroppedH) ? 1 : 0;
@@ -143,8 +143,7 @@ namespace ReaderConfigurator.Classes
 
         private void SetHandlers()
         {
-            EventHandler SelectedChanged = new EventHandler(this.SelectedChanged);
-            Wiegand_type.SelectedIndexChanged += SelectedChanged;
+            WiegandTypeBox.SelectedIndexChanged += SelectedChanged;
 
             ByteOrderHF.SelectedIndexChanged += SelectedChanged;
             PaddingHF.SelectedIndexChanged += SelectedChanged;
@@ -164,7 +163,7 @@ namespace ReaderConfigurator.Classes
         {
             // Uses the current HF selections, not the saved fields. The padding argument is true
             // when front padding, index 0, is selected.
-            Encoder.InitEncoder((Wiegand_type)Wiegand_type.SelectedValue).Encode(input, ref output, ByteOrderHF.SelectedIndex == 1, PaddingHF.SelectedIndex == 0, CroppingHF.SelectedIndex == 1);
+            Encoder.InitEncoder((Wiegand_type)WiegandTypeBox.SelectedValue).Encode(input, ref output, ByteOrderHF.SelectedIndex == 1, PaddingHF.SelectedIndex == 0, CroppingHF.SelectedIndex == 1);
         }
 
         public void AttachFunctions(Action<string> configActionApply)
@@ -188,7 +187,7 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         private bool IsSavedState()
         {
-            return (_weigand == Wiegand_type.SelectedIndex) &&
+            return (_weigand == WiegandTypeBox.SelectedIndex) &&
                    ((_orderHF ^ (ByteOrderHF.SelectedIndex == 0))) &&
                    ((_paddingHF ^ (PaddingHF.SelectedIndex == 0))) &&
                    ((_croppingHF ^ (CroppingHF.SelectedIndex == 0))) &&
@@ -276,7 +275,7 @@ namespace ReaderConfigurator.Classes
         {
             if (!isReset)
             {
-                _weigand = (byte)Wiegand_type.SelectedIndex;
+                _weigand = (byte)WiegandTypeBox.SelectedIndex;
                 _orderHF = ByteOrderHF.SelectedIndex == 1;
                 _paddingHF = PaddingHF.SelectedIndex == 1;
                 _croppingHF = CroppingHF.SelectedIndex == 1;
@@ -287,7 +286,7 @@ namespace ReaderConfigurator.Classes
             }
             else
             {
-                Wiegand_type.SelectedIndex = _weigand;
+                WiegandTypeBox.SelectedIndex = _weigand;
                 ByteOrderHF.SelectedIndex = _orderHF?1:0;
                 PaddingHF.SelectedIndex = _paddingHF ? 1 : 0;
                 CroppingHF.SelectedIndex = _croppingHF ? 1 : 0;
@@ -323,7 +322,7 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public void SetEncodingFromMC(byte[] DataBlock, int offset)
         {
-            Wiegand_type.SelectedIndex = DataBlock[offset++];
+            WiegandTypeBox.SelectedIndex = DataBlock[offset++];
             ByteOrderHF.SelectedIndex = DataBlock[offset] & 1;
             ByteOrderLF.SelectedIndex = DataBlock[offset++] >> 1;
             PaddingHF.SelectedIndex = DataBlock[offset] & 1;

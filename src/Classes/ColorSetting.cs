@@ -20,7 +20,7 @@ namespace ReaderConfigurator.Classes
     /// </summary>
     class ColorSetting : VisualSetting
     {
-        private TrackBar barIntensivity;
+        private TrackBar barIntensity;
         private GroupBox mainGB;
         private Panel panel;
         private Panel preview;
@@ -42,12 +42,12 @@ namespace ReaderConfigurator.Classes
         private byte blue;
 
         private ColorSetting() { }
-        public static ColorSetting Init(ref GroupBox maingb, ref TrackBar intensivity, ref Panel panel, ref Panel preview, ref Panel palette,
+        public static ColorSetting Init(ref GroupBox maingb, ref TrackBar intensity, ref Panel panel, ref Panel preview, ref Panel palette,
                                         ref Button buttonSave, ref Button buttonTest, ref Button buttonReset)
         {
             ColorSetting colorSetting = new ColorSetting
             {
-                barIntensivity = intensivity,
+                barIntensity = intensity,
                 mainGB = maingb,
                 panel = panel,
                 preview = preview,
@@ -117,7 +117,7 @@ namespace ReaderConfigurator.Classes
             foreach (Control control in palette.Controls)
                 control.MouseClick += paletteElementClicker;
 
-            barIntensivity.ValueChanged += barIntensivity_ValueChanged;
+            barIntensity.ValueChanged += barIntensity_ValueChanged;
         }
 
 
@@ -144,9 +144,9 @@ namespace ReaderConfigurator.Classes
 
         private void UpdateColorValues(Color color)
         {
-            red = Convert.ToByte(color.R);
-            green = Convert.ToByte(color.G);
-            blue = Convert.ToByte(color.B);
+            red = color.R;
+            green = color.G;
+            blue = color.B;
 
             BrightnessTrackUpdate();
             colorPanelUpdate();
@@ -155,9 +155,9 @@ namespace ReaderConfigurator.Classes
         private void update_rgb()
         {
             // Truncating scale: base 255 at intensity 100 gives 100.
-            red = (byte)(red_full * barIntensivity.Value / 255.0);
-            green = (byte)(green_full * barIntensivity.Value / 255.0);
-            blue = (byte)(blue_full * barIntensivity.Value / 255.0);
+            red = (byte)(red_full * barIntensity.Value / 255.0);
+            green = (byte)(green_full * barIntensity.Value / 255.0);
+            blue = (byte)(blue_full * barIntensity.Value / 255.0);
             CheckColorChange();
         }
 
@@ -191,7 +191,7 @@ namespace ReaderConfigurator.Classes
 
             // When the value actually changes, setting the bar raises ValueChanged, which
             // recomputes red/green/blue through update_rgb.
-            barIntensivity.Value = Max;
+            barIntensity.Value = Max;
         }
 
         private void CheckColorChange()
@@ -229,7 +229,7 @@ namespace ReaderConfigurator.Classes
         {
         }
 
-        private void barIntensivity_ValueChanged(object sender, EventArgs e)
+        private void barIntensity_ValueChanged(object sender, EventArgs e)
         {
             update_rgb();
         }

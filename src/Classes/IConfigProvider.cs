@@ -5,7 +5,7 @@ namespace ReaderConfigurator.Classes
     /// </summary>
     interface IConfigProvider
     {
-        bool Init(string InitData);
+        bool Init(string path);
         bool OpenConfig(string ConfigName, bool Create = false);
         string ReadField(string FieldName);
         void WriteField(string FieldName, string FieldValue);

@@ -53,8 +53,8 @@ namespace ReaderConfigurator.Classes
         private const string EM_MARINE_STANDARD = "FORMAT_UUID_EM_MARINE_STANDARD";
         private const string EM_MARINE_HEX = "EM_MARINE_HEX";
         private const string EM_MARINE_HEX_FLAG = "EM_MARINE_HEX_FLAG";
-        private const string EM_MARINE_DECIMAl = "EM_MARINE_DECIMAL";
-        private const string EM_MARINE_DECIMAl_10 = "EM_MARINE_DECIMAL_10";
+        private const string EM_MARINE_DECIMAL = "EM_MARINE_DECIMAL";
+        private const string EM_MARINE_DECIMAL_10 = "EM_MARINE_DECIMAL_10";
 
         // HF 4/7
         private const string MIFARE_STANDARD_4 = "MIFARE_STANDARD_4";
@@ -104,7 +104,7 @@ namespace ReaderConfigurator.Classes
         /// GUARDLITE_HF is not in this list, so it is offered only through HF7.
         /// </summary>
         private static readonly List<string> HF4 = new List<string>() { MIFARE_STANDARD_4, MIFARE_STANDARD_4_FRONT_PAD, MIFARE_STANDARD_4_BACK_PAD, MIFARE_STANDARD_4_SEPARATE, MIFARE_STANDARD_4_FLAG, MIFARE_STANDARD_4_DECIMAL, CONTUR_STELLA_HF, PARSECNET_HF, SHELT_HF, WINPAK_WEIGAND_26, WINPAK_WEIGAND_34, KRONWERK, RUBEZH_08, GUARDSAAS_HF, TRIPLE7 };
-        private static readonly List<string> LF = new List<string>() { EM_MARINE_STANDARD, EM_MARINE_HEX, EM_MARINE_HEX_FLAG, EM_MARINE_DECIMAl, EM_MARINE_DECIMAl_10, CONTUR_STELLA, PARSECNET, PROXWAY, Z2USB, Z2USB_TM, SHELT, PERCO, WINPAK_STANDARD, REXSOFT, GUARDLITE};
+        private static readonly List<string> LF = new List<string>() { EM_MARINE_STANDARD, EM_MARINE_HEX, EM_MARINE_HEX_FLAG, EM_MARINE_DECIMAL, EM_MARINE_DECIMAL_10, CONTUR_STELLA, PARSECNET, PROXWAY, Z2USB, Z2USB_TM, SHELT, PERCO, WINPAK_STANDARD, REXSOFT, GUARDLITE};
 
         /// <summary>
         /// Возвращает все формата использующие 4 байта в порядке возрастания
@@ -134,23 +134,23 @@ namespace ReaderConfigurator.Classes
         /// <summary>
         /// Получить все(за исключением Arbitrary) форматы для заданной частоты
         /// </summary>
-        /// <param name="isHF">HF4, HF7 или LF</param>
-        public static Dictionary<string, string> GetFormats(Format isHF, bool isReverse = false)
+        /// <param name="band">HF4, HF7 или LF</param>
+        public static Dictionary<string, string> GetFormats(Format band, bool isReverse = false)
         {
-            // Format.ALL or any value without a case leaves l empty, so the result is an empty
-            // dictionary rather than an exception.
+            // Format.ALL or any value without a case leaves bandKeys empty, so the result is an
+            // empty dictionary rather than an exception.
             Dictionary<string, string> formats = new Dictionary<string, string>();
-            List<string> l = new List<string>();
-            switch (isHF)
+            List<string> bandKeys = new List<string>();
+            switch (band)
             {
-                case Format.LF: l = LF; break;
-                case Format.HF4: l = HF4; break;
-                case Format.HF7: l = HF7; break;
+                case Format.LF: bandKeys = LF; break;
+                case Format.HF4: bandKeys = HF4; break;
+                case Format.HF7: bandKeys = HF7; break;
             }
 
             // Entries come out in the band list's order; nothing sorts them. A key listed twice
             // would make Add throw ArgumentException.
-            foreach (string format in l)
+            foreach (string format in bandKeys)
             {
                 // Each value reads "name (example)". isReverse only picks the sample text and does
                 // not change which keys are returned.
@@ -224,7 +224,7 @@ namespace ReaderConfigurator.Classes
                     example_reverse = "lFF01A2334F"
                 }
             }, {
-                EM_MARINE_DECIMAl, new StandartDescription()
+                EM_MARINE_DECIMAL, new StandartDescription()
                 {
                     name = "Em-Marine decimal",
                     description = ResourceProvider.GetString("Standarts_EmMarineDec_Desc"),
@@ -232,7 +232,7 @@ namespace ReaderConfigurator.Classes
                     example_reverse = "340168671743"
                 }
             }, {
-                EM_MARINE_DECIMAl_10, new StandartDescription()
+                EM_MARINE_DECIMAL_10, new StandartDescription()
                 {
                     name = ResourceProvider.GetString("Standarts_EmMarineDec10_Nm"),
                     description = ResourceProvider.GetString("Standarts_EmMarineDec10_Desc"),
@@ -529,7 +529,7 @@ namespace ReaderConfigurator.Classes
                     Reversible = true
                 }
             }, {
-                EM_MARINE_DECIMAl,
+                EM_MARINE_DECIMAL,
                 new StandartTemplate
                 {
                     order = new byte[] { _0, _1, _2, _3, _4, 0x00 },
@@ -538,7 +538,7 @@ namespace ReaderConfigurator.Classes
                     Reversible = true
                 }
             }, {
-                EM_MARINE_DECIMAl_10,
+                EM_MARINE_DECIMAL_10,
                 new StandartTemplate
                 {
                     order = new byte[] { _1, _2, _3, _4, 0x00 },
@@ -835,7 +835,7 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public static List<Tuple<string, bool>> DetectFormats(byte[] order, byte[] format)
         {
-            var nonReversible = new List<Tuple<string, bool>>();
+            var matches = new List<Tuple<string, bool>>();
             foreach (KeyValuePair<string, StandartTemplate> template in TEMPLATES)
             {
                 // Each slice is as long as the stored entry, trailing 0x00 included, so the
@@ -851,14 +851,14 @@ namespace ReaderConfigurator.Classes
                 // store order "210" with template "%u", so such a reader reports both, and the
                 // caller has to pick.
                 if (template.Value.template.SequenceEqual(formats) && template.Value.order.SequenceEqual(orders))
-                    nonReversible.Add(new Tuple<string, bool>(template.Key, false));
+                    matches.Add(new Tuple<string, bool>(template.Key, false));
             }
 
             // Reversed matches are only looked for when nothing matched exactly. A reader with
             // order "3210" and template "%8X" returns only PARSECNET_HF, never MIFARE_STANDARD_4
             // reversed, although that entry's order_reverse is also "3210".
-            if (nonReversible.Count != 0)
-                return nonReversible;
+            if (matches.Count != 0)
+                return matches;
             // This pass reads order_reverse for every entry and does not consult Reversible.
             // Entries whose order equals order_reverse already failed the first pass, so only
             // entries with a distinct reversed order can be added here.
@@ -868,19 +868,19 @@ namespace ReaderConfigurator.Classes
                 byte[] formats = format.Take(reversibleTemplate.Value.template.Length).ToArray();
                 if (reversibleTemplate.Value.template.SequenceEqual(formats) &&
                     reversibleTemplate.Value.order_reverse.SequenceEqual(orders))
-                    nonReversible.Add(new Tuple<string, bool>(reversibleTemplate.Key, true));
+                    matches.Add(new Tuple<string, bool>(reversibleTemplate.Key, true));
             }
 
             // With no match in either pass this is an empty list, never null.
-            return nonReversible;
+            return matches;
         }
 
         /// <summary>
         /// Format.ALL, and any value without its own case, checks all three bands.
         /// </summary>
-        public static bool Contains(string format, Format formatter = Format.ALL)
+        public static bool Contains(string format, Format band = Format.ALL)
         {
-            switch (formatter)
+            switch (band)
             {
                 case Format.HF4:
                     return HF4.Contains(format);
@@ -897,9 +897,9 @@ namespace ReaderConfigurator.Classes
         /// Format.ALL and any other value get an empty string rather than a key. Callers must not
         /// pass it on to Name, Template or the other lookups.
         /// </summary>
-        public static string GetFirst(Format formatter)
+        public static string GetFirst(Format band)
         {
-            switch (formatter)
+            switch (band)
             {
                 case Format.HF4:
                     return HF4[0];

@@ -23,9 +23,9 @@ namespace ReaderConfigurator.Classes
         public string Name;
         
 
-        public static OutputSetting Init(Format Format,ref Label lblFormat, ref ComboBox cmbFormat, ref Button buttonSave, ref Button buttonReset, ref CheckBox cbReverse)
+        public static OutputSetting Init(Format band,ref Label lblFormat, ref ComboBox cmbFormat, ref Button buttonSave, ref Button buttonReset, ref CheckBox cbReverse)
         {
-            OutputSetting Settings = new OutputSetting() { SettingFormat = Format, lblFormat = lblFormat, cmbFormat = cmbFormat, buttonSave = buttonSave, buttonReset = buttonReset, cbReverse = cbReverse };
+            OutputSetting Settings = new OutputSetting() { SettingFormat = band, lblFormat = lblFormat, cmbFormat = cmbFormat, buttonSave = buttonSave, buttonReset = buttonReset, cbReverse = cbReverse };
             Settings.SetDictionary();
             // Binding the data source selects the first entry. Clearing it leaves nothing chosen
             // until SetFormat runs.
@@ -46,16 +46,14 @@ namespace ReaderConfigurator.Classes
         private void AutoDropDownWidth(ComboBox myCombo)
         {
             int maxWidth = 0;
-            Label l = new Label();
-            foreach (var obj in myCombo.Items)
+            foreach (var item in myCombo.Items)
             {
-                int itemWidth = TextRenderer.MeasureText(myCombo.GetItemText(obj), myCombo.Font).Width;
+                int itemWidth = TextRenderer.MeasureText(myCombo.GetItemText(item), myCombo.Font).Width;
                 if (itemWidth > maxWidth)
                 {
                     maxWidth = itemWidth;
                 }
             }
-            l.Dispose();
             myCombo.DropDownWidth = maxWidth;
         }
 
@@ -63,7 +61,7 @@ namespace ReaderConfigurator.Classes
         {
             // The listed entries depend on the reverse checkbox, so the list is rebuilt whenever
             // it toggles.
-            Dictionary<string, string> dict = OutFormat.GetFormats((Format)SettingFormat, cbReverse.Checked);
+            Dictionary<string, string> dict = OutFormat.GetFormats(SettingFormat, cbReverse.Checked);
             cmbFormat.DataSource = new BindingSource(dict, "");
             cmbFormat.DisplayMember = "Value";
             cmbFormat.ValueMember = "Key";
@@ -84,7 +82,7 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public bool SetFormat(string format, bool inverted)
         {
-            if (OutFormat.Contains(format, (Format)SettingFormat))
+            if (OutFormat.Contains(format, SettingFormat))
             {
                 this.formatKey = format;
                 this._formatKey = format;
@@ -95,7 +93,7 @@ namespace ReaderConfigurator.Classes
             }
             else
             {
-                format = OutFormat.GetFirst((Format)SettingFormat);
+                format = OutFormat.GetFirst(SettingFormat);
                 formatKey = format;
                 cmbFormat.SelectedValue = format;
                 cbReverse.Checked = false;
@@ -156,9 +154,9 @@ namespace ReaderConfigurator.Classes
 
         private void UpdateButtons()
         {
-            bool Save = !IsSavedState();
-            buttonSave.Enabled = Save;
-            buttonReset.Enabled = Save;
+            bool edited = !IsSavedState();
+            buttonSave.Enabled = edited;
+            buttonReset.Enabled = edited;
         }
 
         private void ButtonSaveClicker(object sender, MouseEventArgs e)

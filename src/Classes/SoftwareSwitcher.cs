@@ -19,9 +19,9 @@ namespace ReaderConfigurator.Classes {
 			UnrestrictedModeControls = unrestrictedModeControls;
 			// Records each unrestricted tab page's index in list order, so SetMode can put the
 			// pages back at the same positions.
-			foreach(Control XXX in UnrestrictedModeControls) {
-				if(XXX.GetType() == typeof(TabPage)) {
-					tabs.Add(MainTab.TabPages.IndexOf((TabPage)XXX));
+			foreach(Control control in UnrestrictedModeControls) {
+				if(control.GetType() == typeof(TabPage)) {
+					tabs.Add(MainTab.TabPages.IndexOf((TabPage)control));
 				}
 			}
 			mainTab = MainTab;
@@ -30,7 +30,7 @@ namespace ReaderConfigurator.Classes {
 			RestrictedMode = restricted;
 			// Works on a copy, because the loop below consumes indexes and tabs must stay intact
 			// for later calls.
-			var Tabs = new List<int>(tabs);
+			var pendingTabs = new List<int>(tabs);
 			foreach(Control ctrl in RestrictedModeControls) {
 				ctrl.Visible = RestrictedMode;
 				// Only controls whose exact type is TabPage are added to or removed from mainTab.
@@ -47,9 +47,9 @@ namespace ReaderConfigurator.Classes {
 				} else if(!RestrictedMode && ctrl.GetType() == typeof(TabPage)) {
 					// Indexes are used in the order the pages appear in UnrestrictedModeControls,
 					// which matches the order recorded in the constructor.
-					int i = Tabs[0];
+					int i = pendingTabs[0];
 					mainTab.TabPages.Insert(i, (TabPage)ctrl);
-					Tabs.RemoveAt(0);
+					pendingTabs.RemoveAt(0);
 				}
 			}
 			// The button caption is read from the MainForm resources: "PACS" in restricted mode,

@@ -43,7 +43,7 @@ namespace ReaderConfigurator.Classes {
 			}
 		}
 		void DataGrids_Reposition(Control sender) {
-			Control dgv = (Control)sender;
+			Control dgv = sender;
 			int SenderIndex = Previews.IndexOf(dgv);
 			// If preview 1 is selected, the other grids start at Y=136 instead of 16. Example:
 			// 136, 156, 176.

@@ -69,7 +69,7 @@ namespace ReaderConfigurator.Classes
         /// Length is kept divided by this factor. A combo value of 20 is stored as 2 and sent to
         /// the test as 20 again.
         /// </summary>
-        private const int LENTH_COEFFICIENT = 10;
+        private const int LENGTH_COEFFICIENT = 10;
 
         private GroupBox MainWindow;
 
@@ -142,9 +142,9 @@ namespace ReaderConfigurator.Classes
         {
             // Values above the limits are cut to them: volume 100, length 30, repeat 3. So a
             // volume of 150 becomes 100.
-            if (volume < 0 || volume > Convert.ToByte(100)) volume = volume < 0 ? (byte)0 : Convert.ToByte(100);
-            if (length < 0 || length > Convert.ToByte(30)) length = length < 0 ? (byte)0 : Convert.ToByte(30);
-            if (repeat < 0 || repeat > Convert.ToByte(3)) repeat = repeat < 0 ? (byte)0 : Convert.ToByte(3);
+            if (volume < 0 || volume > 100) volume = volume < 0 ? (byte)0 : (byte)100;
+            if (length < 0 || length > 30) length = length < 0 ? (byte)0 : (byte)30;
+            if (repeat < 0 || repeat > 3) repeat = repeat < 0 ? (byte)0 : (byte)3;
             // Saved and current values are set together so a loaded value never counts as an edit.
             _volume = this.volume = volume;
             _length = this.length = length;
@@ -212,7 +212,7 @@ namespace ReaderConfigurator.Classes
             // Ignored while the panel is hidden. This way the selections Show makes before setting
             // IsActive do not overwrite length or repeat.
             if (!IsActive) return;
-            length = Convert.ToByte(Convert.ToInt32(cmbLength.SelectedValue)/ LENTH_COEFFICIENT);
+            length = Convert.ToByte(Convert.ToInt32(cmbLength.SelectedValue)/ LENGTH_COEFFICIENT);
             UpdateButtons();
         }
 
@@ -228,7 +228,7 @@ namespace ReaderConfigurator.Classes
         /// Test stays enabled even with no pending edit, while save and reset follow the edit
         /// state.
         /// </summary>
-        private void UpdateButtons() { bool Flag = !IsSavedState(); buttonSave.Enabled = Flag; buttonTest.Enabled = true; buttonReset.Enabled = Flag; ChangeAction(); }
+        private void UpdateButtons() { bool edited = !IsSavedState(); buttonSave.Enabled = edited; buttonTest.Enabled = true; buttonReset.Enabled = edited; ChangeAction(); }
 
         private void expandClicker(object sender, DataGridViewCellEventArgs e) { ((DataGridView)sender).ClearSelection(); Show(); }
 
@@ -237,8 +237,8 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public override void Show() {
             ActionChangeVisibility(dataRow,true);
-            cmbLength.SelectedValue = Convert.ToInt32(length * LENTH_COEFFICIENT);
-            cmbRepeat.SelectedItem = Convert.ToInt32(repeat).ToString();
+            cmbLength.SelectedValue = length * LENGTH_COEFFICIENT;
+            cmbRepeat.SelectedItem = repeat.ToString();
             MainWindow.Visible = true;
             MainWindow.BringToFront();
             IsActive = true;
@@ -256,7 +256,7 @@ namespace ReaderConfigurator.Classes
         /// Sends the current values, which may be unsaved, so a sound can be heard before saving.
         /// Length goes back to combo units, 2 becomes 20.
         /// </summary>
-        private void ButtonTestClicker(object sender, MouseEventArgs e) { configActionTest((int)Volume(), Length()*LENTH_COEFFICIENT ,(int)Repeat(), name); }
+        private void ButtonTestClicker(object sender, MouseEventArgs e) { configActionTest(Volume(), Length()*LENGTH_COEFFICIENT ,Repeat(), name); }
 
         private void ButtonResetClicker(object sender, MouseEventArgs e) { Apply(true); }
 
@@ -282,14 +282,14 @@ namespace ReaderConfigurator.Classes
                     length = _length;
                 }
                 else _length = length;
-                cmbLength.SelectedValue = Convert.ToInt32(_length * LENTH_COEFFICIENT);
+                cmbLength.SelectedValue = _length * LENGTH_COEFFICIENT;
             }
             if (repeat != _repeat)
             {
                 if (isReset)
                 {
                     repeat = _repeat;
-                    cmbRepeat.SelectedItem = Convert.ToInt32(repeat).ToString();
+                    cmbRepeat.SelectedItem = repeat.ToString();
                 }
                 else _repeat = repeat;
             }

@@ -22,15 +22,15 @@ namespace ReaderConfigurator.Classes
         /// Returns whether the file existed. If it did not, the document stays empty and OpenConfig
         /// later creates the "root" element.
         /// </summary>
-        public bool Init(string InitData)
+        public bool Init(string path)
         {
-            innerpath = InitData;
+            innerpath = path;
             innerdoc = new XmlDocument();
-            if (File.Exists(InitData))
+            if (File.Exists(path))
             {
                 innerdoc.Load(innerpath);
             }
-            return File.Exists(InitData);
+            return File.Exists(path);
         }
 
         /// <summary>
@@ -45,13 +45,13 @@ namespace ReaderConfigurator.Classes
                 innernode = innerdoc.CreateElement("root");
                 innerdoc.AppendChild(innernode);
             }
-            XmlNode gettest = innernode.SelectSingleNode(ConfigName); ;
-            if (gettest == null && !Create)
+            XmlNode sectionNode = innernode.SelectSingleNode(ConfigName);
+            if (sectionNode == null && !Create)
                 return false;
-            if (gettest == null)
+            if (sectionNode == null)
                 innernode = innernode.AppendChild(innerdoc.CreateElement(ConfigName));
             else
-                innernode = gettest;
+                innernode = sectionNode;
             return true;
         }
 
@@ -75,7 +75,7 @@ namespace ReaderConfigurator.Classes
             {
                 innerdoc.Save(innerpath);
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
                 // Failing to save only asks whether to show the exception details. Nothing is
                 // rethrown, so callers do not learn of the failure.
@@ -83,7 +83,7 @@ namespace ReaderConfigurator.Classes
                     ResourceProvider.MainRM.GetString("Error"), 
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    MessageBox.Show(a.Message + "\n\r" + a.Source + "\n\r" + a.StackTrace);
+                    MessageBox.Show(ex.Message + "\n\r" + ex.Source + "\n\r" + ex.StackTrace);
                 }
             }
         }
@@ -94,10 +94,10 @@ namespace ReaderConfigurator.Classes
         /// </summary>
         public void WriteField(string FieldName, string FieldValue)
         {
-            XmlNode gettest = innernode.SelectSingleNode(FieldName);
-            if (gettest == null)
-                gettest = innernode.AppendChild(innerdoc.CreateElement(FieldName));
-            gettest.InnerText = FieldValue;
+            XmlNode fieldNode = innernode.SelectSingleNode(FieldName);
+            if (fieldNode == null)
+                fieldNode = innernode.AppendChild(innerdoc.CreateElement(FieldName));
+            fieldNode.InnerText = FieldValue;
         }
     }
 }
