@@ -28,7 +28,7 @@ namespace UsbLibrary
     public class UsbHidPort : Component
     {
         private Timer presenceTimer;
-        private bool opened, known;
+        private bool opened, wasPresent;
 
         public event EventHandler OnSpecifiedDeviceArrived;
         public event EventHandler OnSpecifiedDeviceRemoved;
@@ -50,17 +50,17 @@ namespace UsbLibrary
         /// </summary>
         public void RegisterHandle(IntPtr handle)
         {
-            known = Present();
-            SpecifiedDevice = known ? new SpecifiedDevice() : null;
+            wasPresent = Present();
+            SpecifiedDevice = wasPresent ? new SpecifiedDevice() : null;
             if (presenceTimer != null)
                 return;
             presenceTimer = new Timer { Interval = 500 };
             presenceTimer.Tick += (s, e) =>
             {
                 bool present = Present();
-                if (present == known)
+                if (present == wasPresent)
                     return;
-                known = present;
+                wasPresent = present;
                 SpecifiedDevice = present ? new SpecifiedDevice() : null;
                 (present ? OnSpecifiedDeviceArrived : OnSpecifiedDeviceRemoved)?.Invoke(this, EventArgs.Empty);
             };

@@ -1,9 +1,9 @@
 /*
  * elrolia_api.c: a stand-in for the card reader's native library (elrolia_api.dll, loaded by
  * Mono as libelrolia_api.so). The reader itself is a USB device that can't be had here, so this
- * plain C file answers the 43 calls that src/Classes/ElroliaApiWrapper.cs imports, following
- * the contract in device.md. It keeps the reader's settings and one card in small text files
- * (key=value, hex) in the folder named by the environment variable READER_SIM_DIR:
+ * plain C file answers the 43 calls that src/Classes/ElroliaApiWrapper.cs imports. It keeps the
+ * reader's settings and one card in small text files (key=value, hex) in the folder named by
+ * the environment variable READER_SIM_DIR:
  *
  *   present     exists => the reader is plugged in; otherwise every int call returns -2
  *   reader.txt  the working settings, rewritten by every cfg_set_*
@@ -52,7 +52,7 @@ enum { CPS_SM_RAW, CPS_SM_MAC };
 typedef struct { int kt, blk, dlen; u8 key[16]; } rkey_t;
 
 typedef struct {
-    u8 visual[24];              /* device.md 2.3 */
+    u8 visual[24];              /* sounds HF, LF, power-on, error; colours HF, LF, wait, error */
     char grp[3][64], fmt[3][64]; /* per CFG_OUT_*: byte order and template, NUL-padded */
     rkey_t key[2];              /* per CFG_KEY_*: 6 key bytes for Crypto1, 16 for AES */
     int protect;
@@ -579,7 +579,7 @@ static void card_refresh(void) /* (re)load card.txt when it changed; no file = n
     free(text);
 }
 
-static void card_record(u8 *r) /* device.md 2.1: atqa LE, sak, uid length, uid[10], ats[60] */
+static void card_record(u8 *r) /* atqa LE, sak, uid length, uid[10], ats[60] */
 {
     memset(r, 0, 74);
     r[0] = card.atqa & 0xFF;

@@ -19,7 +19,7 @@ namespace ReaderConfigurator.Tests
     /// </summary>
     public class WiegandModeTests
     {
-        static readonly string[] Code = { "cbWiegandType", "cbOrderHF", "cbZeroPaddingHF", "cbDataCropHF", "cbOrderLF", "cbZeroPaddingLF", "cbDataCropLF" };
+        static readonly string[] CodeBoxes = { "cbWiegandType", "cbOrderHF", "cbZeroPaddingHF", "cbDataCropHF", "cbOrderLF", "cbZeroPaddingLF", "cbDataCropLF" };
 
         [Fact]
         public void Profiles_AreSwitchedSetSavedResetMarkedActiveAndReadBackAtTheNextStart()
@@ -36,11 +36,11 @@ namespace ReaderConfigurator.Tests
                         PickCode(w, p, new[] { 3, 0, 2, 3 }[p], 0x15 << p, 5 + p);
                         if (p > 0)
                             w.Click("cbProfile" + p + "Active");
-                        Assert.True(w.Get<Button>(P("btnSaveFormatWeigand", p)).Enabled);
-                        w.Click(P("btnSaveFormatWeigand", p));
+                        Assert.True(w.Get<Button>(InProfile("btnSaveFormatWeigand", p)).Enabled);
+                        w.Click(InProfile("btnSaveFormatWeigand", p));
                         saved[p] = CodeOf(w, p);
                         PickCode(w, p, 1, 0, 3);
-                        w.Click(P("btnResetFormatWeigand", p));
+                        w.Click(InProfile("btnResetFormatWeigand", p));
                         Assert.Equal(saved[p], CodeOf(w, p));
                     }
                 Assert.Contains("<WeigandType>3</WeigandType>", File.ReadAllText(Path.Combine(sim.AppData, "Weigand.xml")));
@@ -76,14 +76,14 @@ namespace ReaderConfigurator.Tests
                 {
                     for (int p = 0; p < 4; p++)
                     {
-                        KeyRW k = Keys(p);
+                        KeyRW k = ReadWriterOf(p);
                         w.Click("lbProfile" + p);
-                        F<TabControl>(k, "standardTabs").SelectedTab = k.standarts[1].MainPanel;
-                        Assert.Equal(ResourceProvider.GetString("Deactivate"), F<Button>(k, "Activate").Text);
-                        Assert.Equal(new[] { 2 + p, 1, 1 }, new[] { "Sectors", "Blocks", "Keys" }.Select(c => F<ComboBox>(k.standarts[1], c).SelectedIndex));
+                        Field<TabControl>(k, "standardTabs").SelectedTab = k.standarts[1].MainPanel;
+                        Assert.Equal(ResourceProvider.GetString("Deactivate"), Field<Button>(k, "Activate").Text);
+                        Assert.Equal(new[] { 2 + p, 1, 1 }, new[] { "Sectors", "Blocks", "Keys" }.Select(c => Field<ComboBox>(k.standarts[1], c).SelectedIndex));
                     }
                     Assert.Equal("ECDA", w.Get<TextBox>("tbEF0").Text);
-                    Assert.True(Keys(0).standarts[3].Enabled);
+                    Assert.True(ReadWriterOf(0).standarts[3].Enabled);
                     Assert.Equal(5, w.Get<ComboBox>("cbKeyMifareSector").SelectedIndex);
                 }
             }
@@ -209,7 +209,7 @@ namespace ReaderConfigurator.Tests
                         {
                             PickCode(w, p, p, 0x54 >> p, 6 + p);
                             w.Click("cbProfile" + p + "Active");
-                            w.Click(P("btnSaveFormatWeigand", p));
+                            w.Click(InProfile("btnSaveFormatWeigand", p));
                         }
                         PickKeys(w, 1, 2, 7, 1, true, "F0E1D2C3B4A5968778695A4B3C2D1E0F");
                         PickKeys(w, 3, 1, 33, 5, false, "0A0B0C0D0E0F");
@@ -240,58 +240,58 @@ namespace ReaderConfigurator.Tests
 
         static ProgramWindow StartWiegand() => ProgramWindow.InMode("btnWiegand");
 
-        static T F<T>(object owner, string name) => (T)ProgramWindow.Field(owner, name);
+        static T Field<T>(object owner, string name) => (T)ProgramWindow.Field(owner, name);
 
         /// <summary>A profile's control: profile 0 has the names without a number.</summary>
-        static string P(string name, int p) => p == 0 ? name : name + p;
+        static string InProfile(string name, int p) => p == 0 ? name : name + p;
 
-        static KeyRW Keys(int p)
+        static KeyRW ReadWriterOf(int p)
         {
             Configurator c = Configurator.GetInstance();
-            return p == 0 ? F<KeyRW>(c, "readWriterWiegand0") : F<KeyRW>(F<List<CardProfile>>(c, "cardProfiles")[p - 1], "ReadWriter");
+            return p == 0 ? Field<KeyRW>(c, "readWriterWiegand0") : Field<KeyRW>(Field<List<CardProfile>>(c, "cardProfiles")[p - 1], "ReadWriter");
         }
 
         /// <summary>Picks the Wiegand type, the six flags (bits 1 to 6 of flags) and the user-code size.</summary>
         static void PickCode(ProgramWindow w, int p, int type, int flags, int size)
         {
             w.Click("lbProfile" + p);
-            w.Get<ComboBox>(P(Code[0], p)).SelectedIndex = type;
-            for (int i = 1; i < Code.Length; i++)
-                w.Get<ComboBox>(P(Code[i], p)).SelectedIndex = (flags >> i) & 1;
-            w.Get<NumericUpDown>(P("nudSecurityKeySize", p)).Value = size;
+            w.Get<ComboBox>(InProfile(CodeBoxes[0], p)).SelectedIndex = type;
+            for (int i = 1; i < CodeBoxes.Length; i++)
+                w.Get<ComboBox>(InProfile(CodeBoxes[i], p)).SelectedIndex = (flags >> i) & 1;
+            w.Get<NumericUpDown>(InProfile("nudSecurityKeySize", p)).Value = size;
         }
 
         static string CodeOf(ProgramWindow w, int p) =>
-            string.Join(",", Code.Select(n => w.Get<ComboBox>(P(n, p)).SelectedIndex)) + "," + w.Get<NumericUpDown>(P("nudSecurityKeySize", p)).Value;
+            string.Join(",", CodeBoxes.Select(n => w.Get<ComboBox>(InProfile(n, p)).SelectedIndex)) + "," + w.Get<NumericUpDown>(InProfile("nudSecurityKeySize", p)).Value;
 
         /// <summary>On profile p's key page (protected mode on): activates standard std, edits it and saves it.</summary>
         static void PickKeys(ProgramWindow w, int p, int std, int sector, int block, bool keyB, string key, string file = null)
         {
             w.Click("lbProfile" + p);
-            KeyRW k = Keys(p);
+            KeyRW k = ReadWriterOf(p);
             CheckBox secure = w.Get<CheckBox>(p == 0 ? "cbProtectedMode0" : "cbClassicMode" + p);
             if (!secure.Checked)
                 w.Click(secure);
-            Assert.True(F<TabControl>(k, "standardTabs").Enabled);
+            Assert.True(Field<TabControl>(k, "standardTabs").Enabled);
             CardStandart s = k.standarts[std];
-            F<TabControl>(k, "standardTabs").SelectedTab = s.MainPanel;
+            Field<TabControl>(k, "standardTabs").SelectedTab = s.MainPanel;
             if (!s.Enabled)
-                w.Click(F<Button>(k, "Activate"));
+                w.Click(Field<Button>(k, "Activate"));
             if (s is Mifare)
             {
-                F<ComboBox>(s, "Sectors").SelectedIndex = sector;
-                F<ComboBox>(s, sector > 31 ? "BlocksLong" : "Blocks").SelectedIndex = block;
-                F<ComboBox>(s, "Keys").SelectedIndex = keyB ? 1 : 0;
-                F<TextBox>(s, "Key").Text = key;
+                Field<ComboBox>(s, "Sectors").SelectedIndex = sector;
+                Field<ComboBox>(s, sector > 31 ? "BlocksLong" : "Blocks").SelectedIndex = block;
+                Field<ComboBox>(s, "Keys").SelectedIndex = keyB ? 1 : 0;
+                Field<TextBox>(s, "Key").Text = key;
             }
             else
             {
-                F<TextBox>(s, "FileID").Text = file;
+                Field<TextBox>(s, "FileID").Text = file;
                 if (key != null)
-                    F<TextBox>(s, "ADFKey").Text = key;
+                    Field<TextBox>(s, "ADFKey").Text = key;
             }
-            Assert.True(F<Button>(k, "Save").Enabled);
-            w.Click(F<Button>(k, "Save"));
+            Assert.True(Field<Button>(k, "Save").Enabled);
+            w.Click(Field<Button>(k, "Save"));
         }
 
         /// <summary>Opens a Wiegand colour's palette, picks a swatch and an intensity.</summary>
@@ -334,19 +334,19 @@ namespace ReaderConfigurator.Tests
                     continue;
                 }
                 s.Append(p + " " + CodeOf(w, p));
-                foreach (CardStandart std in Keys(p).standarts.Skip(1).Take(3))
+                foreach (CardStandart std in ReadWriterOf(p).standarts.Skip(1).Take(3))
                     s.Append(!std.Enabled ? " -" : std is Mifare m ? $" {m.Block}/{m.KeyByte}/{Hex(m.GetPasswd())}" : " " + Hex(((Infineon)std).GetPasswd()));
                 s.AppendLine();
             }
             foreach (string colour in new[] { "colorRG", "colorG", "colorR", "colorIdle" })
             {
-                ColorSettingShort c = F<ColorSettingShort>(Configurator.GetInstance(), colour);
+                ColorSettingShort c = Field<ColorSettingShort>(Configurator.GetInstance(), colour);
                 s.Append($"{c.Red()},{c.Green()},{c.Blue()} ");
             }
             return s.ToString();
         }
 
-        /// <summary>The master-card key the program derives from a password (device.md 2.11).</summary>
+        /// <summary>The master-card key the program derives from a password.</summary>
         static byte[] Secret(string password)
         {
             byte[] key = MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(password));
