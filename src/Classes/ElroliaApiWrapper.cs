@@ -533,8 +533,9 @@ namespace ReaderConfigurator.Classes
         }
 
         /// <summary>
-        /// The format buffer goes second to cfg_set_format, as in GetOutputSettings. There are up to 5 attempts with a 50 ms pause after each failure, so
-        /// about 250 ms of waiting can pass before the failed indication plays.
+        /// The format buffer goes second to cfg_set_format, as in GetOutputSettings. There are up to
+        /// 5 attempts with a 50 ms pause after each failure, so about 250 ms of waiting can pass
+        /// before the failed indication plays.
         /// </summary>
         public static bool SetOutputSettings(byte[] format, byte[] groups, cfg_mode_type cfg)
         {
